@@ -12,6 +12,10 @@ namespace TicketNumerator
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+                PdfSharp.Fonts.GlobalFontSettings.UseWindowsFontsUnderWindows = true;
+            else
+                PdfSharp.Fonts.GlobalFontSettings.FontResolver = new FontResolver();
             startApplication();
         }
         static void setLang(string langForDebug)

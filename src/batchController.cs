@@ -67,7 +67,7 @@ namespace TicketNumerator
                 job.frontMasterPage.filePath = file;
                 job.PDFfilename = Path.GetDirectoryName(file) + "\\" + Path.GetFileNameWithoutExtension(file) + "_" + i.ToString() + "_NUMBERED.pdf";
                 i++;
-                job.doNumbering(worker, false);
+                job.doNumbering(worker, false).Save(job.PDFfilename);
                 worker.Dispose();
             }
         }

@@ -15,7 +15,6 @@ using System.Windows.Forms;
 using System.Xml;
 using System.Xml.Serialization;
 using LorsaRix.Common;
-using LorsaRix.Common.Helpers;
 using PdfSharp;
 using PdfSharp.Drawing;
 using PdfSharp.Pdf;
@@ -915,13 +914,13 @@ namespace TicketNumerator
             {  
               
                 // let's try to get a exact font from our list of fonts.
-                textforstamping = new XFont(font.FontFamily.Name, font.SizeInPoints, font.Style);
+                textforstamping = new XFont(font.FontFamily.Name, font.SizeInPoints, (XFontStyleEx)font.Style);
             }
             catch (PdfSharp.PdfSharpException)
             {   MessageBox.Show(rm.GetString("font_error_message"));
                 // If the chosen family cannot be used, the job falls back to Arial at the same
                 // size and style.
-                textforstamping = new XFont(new Font("Arial", font.Size, font.Style, GraphicsUnit.World).FontFamily.Name, font.SizeInPoints, font.Style);
+                textforstamping = new XFont(new Font("Arial", font.Size, font.Style, GraphicsUnit.World).FontFamily.Name, font.SizeInPoints, (XFontStyleEx)font.Style);
             }
             
             //now we create a document from scratch.
@@ -1054,7 +1053,7 @@ namespace TicketNumerator
                                     formattedNumber = formattedNumber.PadLeft(numberofnumberstoprint, character);
                                 }
 
-                                XFont tempFont = new XFont(textforstamping.Name, stamptouse.FontSize, textforstamping.Style, editableFontOption);
+                                XFont tempFont = new XFont(textforstamping.FontFamily.Name, stamptouse.FontSize, textforstamping.Style, editableFontOption);
 
                                
                                 // Stamp positions are relative to the ticket's top-left corner,

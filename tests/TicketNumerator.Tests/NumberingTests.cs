@@ -1,0 +1,119 @@
+using System.Collections.Generic;
+using System.Linq;
+using Xunit;
+
+namespace TicketNumerator.Tests
+{
+    /// <summary>
+    /// The rules that the numbering rests on, through engine.doNumbering and calcfunctions.
+    /// </summary>
+    public class NumberingTests
+    {
+        [Fact]
+        public void EachCollationModeNumbersItsOwnWay()
+        {
+            engine job = TestPdfs.Job(2, 2, 8);
+
+            // Single collated: each cut stack runs in order, so sheet 1 holds 1, 3, 5, 7.
+            job.collationOption = 1;
+            List<int[]> single = TestPdfs.Numbers(TestPdfs.Number(job));
+            Assert.Equal(new[] { new[] { 1, 3, 5, 7 }, new[] { 2, 4, 6, 8 } }, single);
+
+            // Repeating piles: one sheet a number, every ticket on it the same.
+            job.collationOption = 2;
+            List<int[]> piles = TestPdfs.Numbers(TestPdfs.Number(job));
+            Assert.Equal(Enumerable.Range(1, 8).Select(n => new[] { n, n, n, n }), piles);
+
+            // Uncollated: the numbers run across the sheet, then on to the next.
+            job.collationOption = 3;
+            job.startnumber = 95;
+            List<int[]> uncollated = TestPdfs.Numbers(TestPdfs.Number(job));
+            Assert.Equal(new[] { new[] { 95, 96, 97, 98 }, new[] { 99, 100, 101, 102 } }, uncollated);
+        }
+
+        [Fact]
+        public void PageCountRoundsTheRangeToWholeSheets()
+        {
+            // A remainder of up to half a sheet is filled up to a whole sheet.
+            PageRangeandCountStruct small = calcfunctions.calcpagecount(4, 10);
+            Assert.Equal(12, small.pagerange);
+            Assert.Equal(3, small.pagecount);
+            // A larger remainder still gives the one sheet more.
+            Assert.Equal(3, calcfunctions.calcpagecount(4, 11).pagecount);
+            Assert.Equal(2, calcfunctions.calcpagecount(4, 8).pagecount);
+        }
+
+        [Fact]
+        public void TicketsAreCentredOnTheSheetPlusTheCustomOffset()
+        {
+            Assert.Equal(20, calcfunctions.calccentredoffsets(50, 3, 200, 5, 0));
+            Assert.Equal(27.5, calcfunctions.calccentredoffsets(50, 3, 200, 5, 7.5));
+            Assert.Equal(-5, calcfunctions.calccentredoffsets(70, 3, 200, 0, 0));
+        }
+
+        [Fact]
+        public void UnitsConvertToPointsAndBack()
+        {
+            string units = Properties.Settings.Default.units;
+            try
+            {
+                Properties.Settings.Default.units = "Millimetres";
+                Assert.Equal(28.345, calcfunctions.convertUnit(10));
+                Assert.Equal(10, calcfunctions.convertUnitBack(28.345));
+                Properties.Settings.Default.units = "Inches";
+                Assert.Equal(72, calcfunctions.convertUnit(1));
+                Properties.Settings.Default.units = "Points";
+                Assert.Equal(5, calcfunctions.convertUnit(5));
+            }
+            finally
+            {
+                Properties.Settings.Default.units = units;
+            }
+        }
+
+        [Fact]
+        public void BlanksAndRepeatsFollowEverySheet()
+        {
+            engine job = TestPdfs.Job(2, 2, 8);
+            job.BlanksRepeatsList.Add("Blank");
+            job.BlanksRepeatsList.Add("Repeat");
+
+            List<int[]> pages = TestPdfs.Numbers(TestPdfs.Number(job));
+
+            Assert.Equal(new[] { new[] { 1, 3, 5, 7 }, new int[0], new[] { 1, 3, 5, 7 },
+                new[] { 2, 4, 6, 8 }, new int[0], new[] { 2, 4, 6, 8 } }, pages);
+        }
+
+        [Fact]
+        public void ReversedJobStartsWithTheLastSheet()
+        {
+            engine job = TestPdfs.Job(2, 2, 12);
+            job.collationOption = 3;
+            job.reversenumber = true;
+
+            List<int[]> pages = TestPdfs.Numbers(TestPdfs.Number(job));
+
+            Assert.Equal(new[] { new[] { 9, 10, 11, 12 }, new[] { 5, 6, 7, 8 }, new[] { 1, 2, 3, 4 } }, pages);
+        }
+
+        [Fact]
+        public void BackNumbersInterleaveWithTheFrontsAndRepeatInPairs()
+        {
+            engine job = TestPdfs.Job(2, 1, 4);
+            job.collationOption = 3;
+            job.createStamp(5, 5, 0, PdfSharp.Drawing.XStringFormats.BaseLineLeft, 8, job.Ticket.backarrayofstamps);
+            job.BlanksRepeatsList.Add("Repeat");
+
+            string pdf = TestPdfs.Number(job);
+            string[] pages = TestPdfs.Pages(pdf);
+            List<int[]> numbers = TestPdfs.Numbers(pdf);
+
+            // Front 1, back 1, then the pair again, then front 2, back 2 and its repeat.
+            Assert.Equal(new[] { new[] { 1, 2 }, new[] { 1, 2 }, new[] { 1, 2 }, new[] { 1, 2 },
+                new[] { 3, 4 }, new[] { 3, 4 }, new[] { 3, 4 }, new[] { 3, 4 } }, numbers);
+            // The back runs its columns the other way, so ticket 1's back lies behind ticket 1.
+            Assert.True(pages[0].IndexOf('1') < pages[0].IndexOf('2'));
+            Assert.True(pages[1].IndexOf('2') < pages[1].IndexOf('1'));
+        }
+    }
+}
