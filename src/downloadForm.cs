@@ -13,7 +13,7 @@ namespace TicketNumerator
         readonly WebClient myWebClient = new WebClient();
         readonly int maxretry = 2;
         readonly string pathToDownload = Path.Combine(Path.GetTempPath(), "TicketNumerator.exe");
-        readonly ResourceManager rm;
+        readonly ResourceManager rm = new ResourceManager("TicketNumerator.Resources.strings", typeof(downloadForm).Assembly);
         int retryCount = 0;
 
         public downloadForm()
@@ -26,7 +26,7 @@ namespace TicketNumerator
         {
             myWebClient.DownloadProgressChanged += MyWebClient_DownloadProgressChanged;
             myWebClient.DownloadFileCompleted += MyWebClient_DownloadFileCompleted;
-            myWebClient.DownloadFileAsync(new Uri(@"https://downloads.example/download/ticketnumerator.exe?upd"), pathToDownload, pathToDownload);
+            myWebClient.DownloadFileAsync(new Uri(Properties.Settings.Default.downloadAddress), pathToDownload, pathToDownload);
         }
 
         private void MyWebClient_DownloadFileCompleted(object sender, AsyncCompletedEventArgs e)

@@ -47,7 +47,7 @@ namespace TicketNumerator
             dataGridView1.Columns.Add(column1);
 
             DataGridViewColumn column2 = new DataGridViewColumn();
-            column2.DataPropertyName = "isNumbered";
+            column2.DataPropertyName = "IsNumbered";
             column2.HeaderText = "Number";
             column2.CellTemplate = cell2;
             column2.Width = 158;

@@ -60,5 +60,14 @@ namespace TicketNumerator.Properties {
                 this["unitstring"] = value;
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("https://downloads.example/download/ticketnumerator.exe?upd")]
+        public string downloadAddress {
+            get {
+                return ((string)(this["downloadAddress"]));
+            }
+        }
     }
 }
