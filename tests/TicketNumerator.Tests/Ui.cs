@@ -49,6 +49,65 @@ namespace TicketNumerator.Tests
             form.Close();
         }
 
+        /// <summary>Clicks the menu item of that name.</summary>
+        public static void Menu(Form form, string name)
+        {
+            Find<MenuStrip>(form, "menuStrip").Items.Cast<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.Cast<ToolStripItem>()).Single(i => i.Name == name).PerformClick();
+        }
+
+        /// <summary>Clicks the button of a dialog or message box that shows that text or name.</summary>
+        public static Action<Form> Click(string button)
+        {
+            return form => Controls(form).OfType<Button>().First(b => b.Name == button || b.Text.Replace("&", "") == button).PerformClick();
+        }
+
+        /// <summary>Types a file name into a file dialog and accepts it.</summary>
+        public static Action<Form> FileName(string path)
+        {
+            return form =>
+            {
+                Controls(form).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown && c.GetType() == typeof(ComboBox)).Text = path;
+                ((Button)form.AcceptButton).PerformClick();
+            };
+        }
+
+        static IEnumerable<Control> Controls(Control parent)
+        {
+            foreach (Control child in parent.Controls)
+            {
+                yield return child;
+                foreach (Control grandchild in Controls(child))
+                    yield return grandchild;
+            }
+        }
+
+        /// <summary>
+        /// Starts form and runs the steps in turn, each polled until it returns true, while
+        /// answers meet the dialogs that open, one each; gives the captions of those dialogs.
+        /// </summary>
+        public static List<string> Drive(Form form, Queue<Action<Form>> answers, params Func<bool>[] steps)
+        {
+            List<string> seen = new List<string>();
+            int step = 0;
+            bool busy = false;
+            using (Timer answer = Answer(seen, dialog => answers.Dequeue()(dialog)))
+            using (Timer script = new Timer { Interval = 100 })
+            {
+                script.Tick += (s, e) =>
+                {
+                    if (busy || step == steps.Length) return;
+                    busy = true;
+                    if (steps[step]()) step++;
+                    busy = false;
+                };
+                form.Shown += (s, e) => script.Start();
+                Application.Run(form);
+            }
+            Assert.Equal(steps.Length, step);
+            Assert.Empty(answers);
+            return seen;
+        }
+
         /// <summary>Runs a message loop with host as its window until the job ends it.</summary>
         public static void Run(Form host, Action onShown)
         {
