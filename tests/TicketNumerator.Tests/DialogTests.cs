@@ -4,8 +4,6 @@ using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -196,15 +194,6 @@ namespace TicketNumerator.Tests
             }
         }
 
-        static int FreePort()
-        {
-            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            return port;
-        }
-
         /// <summary>
         /// Runs downloadForm from a window against stubs/update-server; the window closes once a
         /// message has been answered and none is open.
@@ -213,13 +202,10 @@ namespace TicketNumerator.Tests
         {
             string folder = TestPdfs.TempFolder();
             File.WriteAllText(Path.Combine(folder, "ticketnumerator.exe"), "served build");
-            int port = FreePort();
-            string server = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "update-server.exe");
             List<string> seen = new List<string>();
-            using (Process stub = Process.Start(new ProcessStartInfo("mono", "\"" + server + "\" \"" + folder + "\" " + port) { UseShellExecute = false, RedirectStandardOutput = true }))
+            using (UpdateServer server = new UpdateServer(folder))
             {
-                stub.StandardOutput.ReadLine();
-                Properties.Settings.Default["downloadAddress"] = "http://127.0.0.1:" + port + "/download/" + file + "?upd";
+                Properties.Settings.Default["downloadAddress"] = server.Address + "download/" + file + "?upd";
                 using (Form host = new Form())
                 using (Timer answer = Ui.Answer(seen, Ui.Close))
                 using (Timer closer = new Timer { Interval = 500 })
@@ -228,7 +214,6 @@ namespace TicketNumerator.Tests
                     closer.Start();
                     Ui.Run(host, () => new downloadForm().Show(host));
                 }
-                stub.Kill();
             }
             return seen;
         }

@@ -54,7 +54,11 @@ namespace TicketNumerator.Tests
             return file;
         }
 
-        public static void Artwork(string file, double width, double height, int pages, string word = "ART")
+        /// <summary>
+        /// Pages with a word and their letter on them; a trim inset gives each a TrimBox that
+        /// far inside, and rotate sets /Rotate.
+        /// </summary>
+        public static void Artwork(string file, double width, double height, int pages, string word = "ART", double trim = 0, int rotate = 0)
         {
             PdfDocument document = new PdfDocument();
             for (int i = 0; i < pages; i++)
@@ -62,6 +66,9 @@ namespace TicketNumerator.Tests
                 PdfPage page = document.AddPage();
                 page.Width = XUnit.FromPoint(width);
                 page.Height = XUnit.FromPoint(height);
+                if (trim > 0)
+                    page.TrimBox = new PdfRectangle(new XPoint(trim, trim), new XPoint(width - trim, height - trim));
+                page.Rotate = rotate;
                 using (XGraphics gfx = XGraphics.FromPdfPage(page))
                     gfx.DrawString(word + (char)('A' + i), new XFont("DejaVu Sans", 8), XBrushes.Blue, width / 2, height - 10);
             }

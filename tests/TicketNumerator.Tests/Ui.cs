@@ -34,6 +34,8 @@ namespace TicketNumerator.Tests
             HashSet<Form> handled = new HashSet<Form>();
             timer.Tick += (s, e) =>
             {
+                // A file dialog shows the same form each time it opens.
+                handled.RemoveWhere(f => !f.Visible);
                 Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
                 if (form == null || !handled.Add(form)) return;
                 seen.Add(form.Text);
@@ -90,7 +92,8 @@ namespace TicketNumerator.Tests
             List<string> seen = new List<string>();
             int step = 0;
             bool busy = false;
-            using (Timer answer = Answer(seen, dialog => answers.Dequeue()(dialog)))
+            // A dialog that no answer was left for is closed, and shows in the captions.
+            using (Timer answer = Answer(seen, dialog => { if (answers.Count == 0) dialog.Close(); else answers.Dequeue()(dialog); }))
             using (Timer script = new Timer { Interval = 100 })
             {
                 script.Tick += (s, e) =>
@@ -106,6 +109,17 @@ namespace TicketNumerator.Tests
             Assert.Equal(steps.Length, step);
             Assert.Empty(answers);
             return seen;
+        }
+
+        /// <summary>A step that waits for the window's numbering run to end, and checks it wrote its file.</summary>
+        public static Func<bool> Numbered(Form window)
+        {
+            return () =>
+            {
+                if (!Find<Button>(window, "numberButton").Enabled) return false;
+                Assert.StartsWith("Written: ", Find<Label>(window, "statusLabel").Text);
+                return true;
+            };
         }
 
         /// <summary>Runs a message loop with host as its window until the job ends it.</summary>

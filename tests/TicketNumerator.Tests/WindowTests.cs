@@ -55,11 +55,6 @@ namespace TicketNumerator.Tests
             return () => { action(); return true; };
         }
 
-        static Func<bool> Written(Form form)
-        {
-            return () => C<Label>(form, "statusLabel").Text.StartsWith("Written: ");
-        }
-
         [Fact]
         public void SheetSetInTheWindowIsNumberedToAPdf()
         {
@@ -79,7 +74,7 @@ namespace TicketNumerator.Tests
                     Assert.Equal(1, C<ListBox>(form, "stampList").Items.Count);
                     Press(C<Button>(form, "numberButton"));
                 }),
-                Written(form),
+                Ui.Numbered(form),
                 Do(form.Close));
 
             List<int[]> pages = TestPdfs.Numbers(pdf);
@@ -140,7 +135,7 @@ namespace TicketNumerator.Tests
                     AddStamp(form, "10", "15", 0, 0);
                     Press(C<Button>(form, "testButton"));
                 }),
-                Written(form),
+                Ui.Numbered(form),
                 Do(form.Close));
 
             Assert.Equal(new[] { "run_test.pdf" }, Directory.GetFiles(folder).Select(Path.GetFileName));
