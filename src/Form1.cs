@@ -49,12 +49,17 @@ namespace TicketNumerator
             control.DataBindings.Add(property, source, member, true, DataSourceUpdateMode.OnPropertyChanged);
         }
 
-        private void bindBoxes(ComboBox combo, masterTemplate master)
+        private void bindArtwork(masterTemplate master, Label file, ComboBox boxes, TextBox left, TextBox right, TextBox top, TextBox bottom)
         {
-            combo.DataBindings.Clear();
-            combo.DataSource = null;
-            combo.DataSource = master.selectableBoxesForList;
-            bind(combo, "SelectedValue", master.SelectedBox, "Box");
+            bind(file, "Text", master, "fileName");
+            boxes.DataBindings.Clear();
+            boxes.DataSource = null;
+            boxes.DataSource = master.selectableBoxesForList;
+            bind(boxes, "SelectedValue", master.SelectedBox, "Box");
+            bind(left, "Text", master.Bleed, "Left");
+            bind(right, "Text", master.Bleed, "Right");
+            bind(top, "Text", master.Bleed, "Top");
+            bind(bottom, "Text", master.Bleed, "Bottom");
         }
 
         /// <summary>
@@ -77,19 +82,9 @@ namespace TicketNumerator
             bind(cropWeightBox, "Text", job, "cropWeight");
             bind(pageBleedBox, "Text", job, "pagebleed");
 
-            bind(frontFileLabel, "Text", job.frontMasterPage, "fileName");
-            bindBoxes(frontBoxCombo, job.frontMasterPage);
-            bind(frontBleedLeftBox, "Text", job.frontMasterPage.Bleed, "Left");
-            bind(frontBleedRightBox, "Text", job.frontMasterPage.Bleed, "Right");
-            bind(frontBleedTopBox, "Text", job.frontMasterPage.Bleed, "Top");
-            bind(frontBleedBottomBox, "Text", job.frontMasterPage.Bleed, "Bottom");
+            bindArtwork(job.frontMasterPage, frontFileLabel, frontBoxCombo, frontBleedLeftBox, frontBleedRightBox, frontBleedTopBox, frontBleedBottomBox);
             bind(reflectCheck, "Checked", job, "ReflectTrimChange");
-            bind(backFileLabel, "Text", job.backMasterPage, "fileName");
-            bindBoxes(backBoxCombo, job.backMasterPage);
-            bind(backBleedLeftBox, "Text", job.backMasterPage.Bleed, "Left");
-            bind(backBleedRightBox, "Text", job.backMasterPage.Bleed, "Right");
-            bind(backBleedTopBox, "Text", job.backMasterPage.Bleed, "Top");
-            bind(backBleedBottomBox, "Text", job.backMasterPage.Bleed, "Bottom");
+            bindArtwork(job.backMasterPage, backFileLabel, backBoxCombo, backBleedLeftBox, backBleedRightBox, backBleedTopBox, backBleedBottomBox);
 
             bind(startUpDown, "Value", job, "startnumber");
             bind(rangeUpDown, "Value", job, "range");

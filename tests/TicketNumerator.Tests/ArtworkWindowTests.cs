@@ -15,22 +15,11 @@ namespace TicketNumerator.Tests
     [Collection("Ui")]
     public class ArtworkWindowTests
     {
-        static T C<T>(Form form, string name) where T : Control
-        {
-            return Ui.Find<T>(form, name);
-        }
-
-        static void Press(Control control)
-        {
-            if (control is Button) ((Button)control).PerformClick();
-            else control.GetType().GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
-        }
-
         static void AddStamp(Form form)
         {
-            C<TextBox>(form, "stampXBox").Text = "20";
-            C<TextBox>(form, "stampYBox").Text = "20";
-            Press(C<Button>(form, "addStampButton"));
+            Ui.Find<TextBox>(form, "stampXBox").Text = "20";
+            Ui.Find<TextBox>(form, "stampYBox").Text = "20";
+            Ui.Press(Ui.Find<Button>(form, "addStampButton"));
         }
 
         static engine Job(Form form)
@@ -38,30 +27,25 @@ namespace TicketNumerator.Tests
             return (engine)typeof(Form1).GetField("job", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
         }
 
-        static Func<bool> Do(Action action)
-        {
-            return () => { action(); return true; };
-        }
-
         /// <summary>Picks From and To (1-based) in the page chooser and accepts.</summary>
         static Action<Form> Pages(int from, int to)
         {
             return chooser =>
             {
-                C<RadioButton>(chooser, "rangeRadio").Checked = true;
-                C<ComboBox>(chooser, "toCombo").SelectedIndex = to - 1;
-                C<ComboBox>(chooser, "fromCombo").SelectedIndex = from - 1;
-                Press(C<Button>(chooser, "button1"));
+                Ui.Find<RadioButton>(chooser, "rangeRadio").Checked = true;
+                Ui.Find<ComboBox>(chooser, "toCombo").SelectedIndex = to - 1;
+                Ui.Find<ComboBox>(chooser, "fromCombo").SelectedIndex = from - 1;
+                Ui.Press(Ui.Find<Button>(chooser, "button1"));
             };
         }
 
         static void TwoByTwo(Form form)
         {
-            C<ComboBox>(form, "unitsCombo").SelectedItem = "Millimetres";
-            C<ComboBox>(form, "pageSizeCombo").SelectedItem = PageSize.A4;
-            C<NumericUpDown>(form, "columnsUpDown").Value = 2;
-            C<NumericUpDown>(form, "rowsUpDown").Value = 2;
-            C<NumericUpDown>(form, "rangeUpDown").Value = 8;
+            Ui.Find<ComboBox>(form, "unitsCombo").SelectedItem = "Millimetres";
+            Ui.Find<ComboBox>(form, "pageSizeCombo").SelectedItem = PageSize.A4;
+            Ui.Find<NumericUpDown>(form, "columnsUpDown").Value = 2;
+            Ui.Find<NumericUpDown>(form, "rowsUpDown").Value = 2;
+            Ui.Find<NumericUpDown>(form, "rangeUpDown").Value = 8;
         }
 
         [Fact]
@@ -74,21 +58,21 @@ namespace TicketNumerator.Tests
             Form1 form = new Form1();
             Queue<Action<Form>> answers = new Queue<Action<Form>>(new[] { Ui.FileName(front), Pages(1, 2), Ui.FileName(back), Ui.Click("OK"), Ui.FileName(pdf), Ui.Click("No") });
             List<string> seen = Ui.Drive(form, answers,
-                Do(() =>
+                Ui.Do(() =>
                 {
                     TwoByTwo(form);
                     AddStamp(form);
-                    Press(C<Arrow>(form, "rightArrow"));
+                    Ui.Press(Ui.Find<Arrow>(form, "rightArrow"));
                     AddStamp(form);
-                    Press(C<Button>(form, "loadFrontButton"));
-                    Press(C<Button>(form, "loadBackButton"));
+                    Ui.Press(Ui.Find<Button>(form, "loadFrontButton"));
+                    Ui.Press(Ui.Find<Button>(form, "loadBackButton"));
                     Ui.Menu(form, "aboutItem");
-                    Assert.Equal("front.pdf", C<Label>(form, "frontFileLabel").Text);
-                    Assert.Equal("back.pdf", C<Label>(form, "backFileLabel").Text);
-                    Press(C<Button>(form, "numberButton"));
+                    Assert.Equal("front.pdf", Ui.Find<Label>(form, "frontFileLabel").Text);
+                    Assert.Equal("back.pdf", Ui.Find<Label>(form, "backFileLabel").Text);
+                    Ui.Press(Ui.Find<Button>(form, "numberButton"));
                 }),
                 Ui.Numbered(form),
-                Do(form.Close));
+                Ui.Do(form.Close));
 
             Assert.Equal(new[] { "Open", "Choose pages", "Open", "About TicketNumerator", "Save As", "TicketNumerator" }, seen);
             // The trim box sets the ticket, and the page edges round it the bleed (to the 4 places
@@ -122,9 +106,9 @@ namespace TicketNumerator.Tests
             Form1 form = new Form1();
             Queue<Action<Form>> answers = new Queue<Action<Form>>(new[] { Ui.FileName(rotated), Ui.Click("No") });
             Ui.Drive(form, answers,
-                Do(() =>
+                Ui.Do(() =>
                 {
-                    Press(C<Button>(form, "loadFrontButton"));
+                    Ui.Press(Ui.Find<Button>(form, "loadFrontButton"));
                     copy = Job(form).frontMasterPage.filePath;
                     Assert.Equal(0, PdfReader.Open(copy, PdfDocumentOpenMode.Import).Pages[0].Rotate);
                     form.Close();
@@ -147,26 +131,26 @@ namespace TicketNumerator.Tests
             Form1 form = new Form1();
             Action<Form> untickLast = options =>
             {
-                DataGridView grid = C<DataGridView>(options, "dataGridView1");
+                DataGridView grid = Ui.Find<DataGridView>(options, "dataGridView1");
                 grid.Rows[1].Cells[1].Value = false;
-                Press(C<Button>(options, "button1"));
+                Ui.Press(Ui.Find<Button>(options, "button1"));
             };
             Queue<Action<Form>> answers = new Queue<Action<Form>>(new[] { Ui.FileName(front), Pages(2, 3), untickLast, Ui.FileName(pdf), Ui.Click("removeButton"), Ui.Click("No") });
             Ui.Drive(form, answers,
-                Do(() =>
+                Ui.Do(() =>
                 {
                     TwoByTwo(form);
-                    C<NumericUpDown>(form, "rangeUpDown").Value = 4;
+                    Ui.Find<NumericUpDown>(form, "rangeUpDown").Value = 4;
                     AddStamp(form);
-                    Press(C<Button>(form, "loadFrontButton"));
-                    Press(C<Button>(form, "pagesButton"));
-                    Press(C<Button>(form, "numberButton"));
+                    Ui.Press(Ui.Find<Button>(form, "loadFrontButton"));
+                    Ui.Press(Ui.Find<Button>(form, "pagesButton"));
+                    Ui.Press(Ui.Find<Button>(form, "numberButton"));
                 }),
                 Ui.Numbered(form),
-                Do(() =>
+                Ui.Do(() =>
                 {
-                    Press(C<Button>(form, "loadFrontButton"));
-                    Assert.Equal("", C<Label>(form, "frontFileLabel").Text);
+                    Ui.Press(Ui.Find<Button>(form, "loadFrontButton"));
+                    Assert.Equal("", Ui.Find<Label>(form, "frontFileLabel").Text);
                     Assert.False(Job(form).useMasterPage);
                     form.Close();
                 }));
@@ -192,7 +176,7 @@ namespace TicketNumerator.Tests
                 {
                     // The served file is no program, so starting it fails here after the download.
                     List<string> seen = Ui.Drive(form, new Queue<Action<Form>>(new[] { Ui.Click("OK") }),
-                        Do(() => Ui.Menu(form, "downloadItem")));
+                        Ui.Do(() => Ui.Menu(form, "downloadItem")));
                     Assert.Equal(new[] { "Download Failed." }, seen);
                     Assert.False(form.Visible);
                 }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -49,6 +50,19 @@ namespace TicketNumerator.Tests
         public static void Close(Form form)
         {
             form.Close();
+        }
+
+        /// <summary>Clicks a button, or any other control such as an Arrow.</summary>
+        public static void Press(Control control)
+        {
+            if (control is Button) ((Button)control).PerformClick();
+            else control.GetType().GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
+        }
+
+        /// <summary>A step that does one thing.</summary>
+        public static Func<bool> Do(Action action)
+        {
+            return () => { action(); return true; };
         }
 
         /// <summary>Clicks the menu item of that name.</summary>

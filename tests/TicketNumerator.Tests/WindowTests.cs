@@ -15,44 +15,28 @@ namespace TicketNumerator.Tests
     [Collection("Ui")]
     public class WindowTests
     {
-        static T C<T>(Form form, string name) where T : Control
-        {
-            return Ui.Find<T>(form, name);
-        }
-
-        static void Press(Control control)
-        {
-            if (control is Button) ((Button)control).PerformClick();
-            else control.GetType().GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
-        }
-
         static void AddStamp(Form form, string x, string y, int rotation, int alignment)
         {
-            C<TextBox>(form, "stampXBox").Text = x;
-            C<TextBox>(form, "stampYBox").Text = y;
-            C<ComboBox>(form, "rotationCombo").SelectedIndex = rotation;
-            C<ComboBox>(form, "alignmentCombo").SelectedIndex = alignment;
-            Press(C<Button>(form, "addStampButton"));
+            Ui.Find<TextBox>(form, "stampXBox").Text = x;
+            Ui.Find<TextBox>(form, "stampYBox").Text = y;
+            Ui.Find<ComboBox>(form, "rotationCombo").SelectedIndex = rotation;
+            Ui.Find<ComboBox>(form, "alignmentCombo").SelectedIndex = alignment;
+            Ui.Press(Ui.Find<Button>(form, "addStampButton"));
         }
 
         /// <summary>An A4 sheet of 2 x 5 tickets of 90 x 50 mm, numbers from 95, 20 of them.</summary>
         static void LayOut(Form form)
         {
-            C<ComboBox>(form, "unitsCombo").SelectedItem = "Millimetres";
-            C<ComboBox>(form, "pageSizeCombo").SelectedItem = PageSize.A4;
-            C<TextBox>(form, "ticketWidthBox").Text = "90";
-            C<TextBox>(form, "ticketHeightBox").Text = "50";
-            C<NumericUpDown>(form, "columnsUpDown").Value = 2;
-            C<NumericUpDown>(form, "rowsUpDown").Value = 5;
-            C<NumericUpDown>(form, "startUpDown").Value = 95;
-            C<NumericUpDown>(form, "rangeUpDown").Value = 20;
-            C<TextBox>(form, "prefixBox").Text = "A-";
-            C<CheckBox>(form, "noughtsCheck").Checked = true;
-        }
-
-        static Func<bool> Do(Action action)
-        {
-            return () => { action(); return true; };
+            Ui.Find<ComboBox>(form, "unitsCombo").SelectedItem = "Millimetres";
+            Ui.Find<ComboBox>(form, "pageSizeCombo").SelectedItem = PageSize.A4;
+            Ui.Find<TextBox>(form, "ticketWidthBox").Text = "90";
+            Ui.Find<TextBox>(form, "ticketHeightBox").Text = "50";
+            Ui.Find<NumericUpDown>(form, "columnsUpDown").Value = 2;
+            Ui.Find<NumericUpDown>(form, "rowsUpDown").Value = 5;
+            Ui.Find<NumericUpDown>(form, "startUpDown").Value = 95;
+            Ui.Find<NumericUpDown>(form, "rangeUpDown").Value = 20;
+            Ui.Find<TextBox>(form, "prefixBox").Text = "A-";
+            Ui.Find<CheckBox>(form, "noughtsCheck").Checked = true;
         }
 
         [Fact]
@@ -62,20 +46,20 @@ namespace TicketNumerator.Tests
             Form1 form = new Form1();
             Queue<Action<Form>> answers = new Queue<Action<Form>>(new[] { Ui.FileName(pdf), Ui.Click("No") });
             Ui.Drive(form, answers,
-                Do(() =>
+                Ui.Do(() =>
                 {
                     LayOut(form);
-                    C<RadioButton>(form, "uncollatedsetRadio").Checked = true;
+                    Ui.Find<RadioButton>(form, "uncollatedsetRadio").Checked = true;
                     AddStamp(form, "10", "15", 0, 0);
                     AddStamp(form, "80", "15", 0, 2);
                     AddStamp(form, "45", "40", 1, 1);
-                    Press(C<Arrow>(form, "rightArrow"));
+                    Ui.Press(Ui.Find<Arrow>(form, "rightArrow"));
                     AddStamp(form, "45", "25", 0, 1);
-                    Assert.Equal(1, C<ListBox>(form, "stampList").Items.Count);
-                    Press(C<Button>(form, "numberButton"));
+                    Assert.Equal(1, Ui.Find<ListBox>(form, "stampList").Items.Count);
+                    Ui.Press(Ui.Find<Button>(form, "numberButton"));
                 }),
                 Ui.Numbered(form),
-                Do(form.Close));
+                Ui.Do(form.Close));
 
             List<int[]> pages = TestPdfs.Numbers(pdf);
             Assert.Equal(4, pages.Count);
@@ -92,31 +76,31 @@ namespace TicketNumerator.Tests
             Form1 form = new Form1();
             Queue<Action<Form>> answers = new Queue<Action<Form>>(new[] { Ui.FileName(nsx), Ui.FileName(nsx), Ui.Click("Cancel"), Ui.Click("Yes") });
             Ui.Drive(form, answers,
-                Do(() =>
+                Ui.Do(() =>
                 {
                     LayOut(form);
-                    C<RadioButton>(form, "rightleftflowRadio").Checked = true;
+                    Ui.Find<RadioButton>(form, "rightleftflowRadio").Checked = true;
                     AddStamp(form, "12", "20", 3, 2);
                     Ui.Menu(form, "saveJobAsItem");
-                    C<TextBox>(form, "prefixBox").Text = "changed";
-                    C<NumericUpDown>(form, "columnsUpDown").Value = 1;
-                    Press(C<Button>(form, "removeStampButton"));
+                    Ui.Find<TextBox>(form, "prefixBox").Text = "changed";
+                    Ui.Find<NumericUpDown>(form, "columnsUpDown").Value = 1;
+                    Ui.Press(Ui.Find<Button>(form, "removeStampButton"));
                     Ui.Menu(form, "openJobItem");
                 }),
-                Do(() =>
+                Ui.Do(() =>
                 {
-                    Assert.Equal("A-", C<TextBox>(form, "prefixBox").Text);
-                    Assert.Equal(2, C<NumericUpDown>(form, "columnsUpDown").Value);
-                    Assert.Equal(95, C<NumericUpDown>(form, "startUpDown").Value);
-                    Assert.Equal("90", C<TextBox>(form, "ticketWidthBox").Text);
-                    Assert.Equal(PageSize.A4, C<ComboBox>(form, "pageSizeCombo").SelectedItem);
-                    Assert.True(C<RadioButton>(form, "rightleftflowRadio").Checked);
-                    Assert.StartsWith("12 , 20 | 270° | Right", ((stamp)C<ListBox>(form, "stampList").Items[0]).DisplayString);
-                    C<TextBox>(form, "suffixBox").Text = "-end";
+                    Assert.Equal("A-", Ui.Find<TextBox>(form, "prefixBox").Text);
+                    Assert.Equal(2, Ui.Find<NumericUpDown>(form, "columnsUpDown").Value);
+                    Assert.Equal(95, Ui.Find<NumericUpDown>(form, "startUpDown").Value);
+                    Assert.Equal("90", Ui.Find<TextBox>(form, "ticketWidthBox").Text);
+                    Assert.Equal(PageSize.A4, Ui.Find<ComboBox>(form, "pageSizeCombo").SelectedItem);
+                    Assert.True(Ui.Find<RadioButton>(form, "rightleftflowRadio").Checked);
+                    Assert.StartsWith("12 , 20 | 270° | Right", ((stamp)Ui.Find<ListBox>(form, "stampList").Items[0]).DisplayString);
+                    Ui.Find<TextBox>(form, "suffixBox").Text = "-end";
                     form.Close();
                 }),
                 // Cancel kept the window open; Yes saves the job and closes it.
-                Do(() => { Assert.True(form.Visible); form.Close(); }));
+                Ui.Do(() => { Assert.True(form.Visible); form.Close(); }));
 
             using (StreamReader reader = new StreamReader(nsx))
                 Assert.Equal("-end", ((engine)new XmlSerializer(typeof(engine)).Deserialize(reader)).suffixstring);
@@ -129,14 +113,14 @@ namespace TicketNumerator.Tests
             Form1 form = new Form1();
             Queue<Action<Form>> answers = new Queue<Action<Form>>(new[] { Ui.FileName(Path.Combine(folder, "run.pdf")), Ui.Click("No") });
             Ui.Drive(form, answers,
-                Do(() =>
+                Ui.Do(() =>
                 {
                     LayOut(form);
                     AddStamp(form, "10", "15", 0, 0);
-                    Press(C<Button>(form, "testButton"));
+                    Ui.Press(Ui.Find<Button>(form, "testButton"));
                 }),
                 Ui.Numbered(form),
-                Do(form.Close));
+                Ui.Do(form.Close));
 
             Assert.Equal(new[] { "run_test.pdf" }, Directory.GetFiles(folder).Select(Path.GetFileName));
             List<int[]> pages = TestPdfs.Numbers(Path.Combine(folder, "run_test.pdf"));
