@@ -36,6 +36,8 @@ namespace TicketNumerator
             rotationCombo.SelectedIndex = 0;
             alignmentCombo.SelectedIndex = 0;
             fontSizeUpDown.Value = (int)Settings.Default.theFont.SizeInPoints;
+            foreach (ComboBox combo in new[] { pageSizeCombo, frontBoxCombo, backBoxCombo })
+                combo.SelectedIndexChanged += combo_SelectedIndexChanged;
             TemplateChanged += Form1_TemplateChanged;
             bindControls();
             redraw();
@@ -55,7 +57,7 @@ namespace TicketNumerator
             boxes.DataBindings.Clear();
             boxes.DataSource = null;
             boxes.DataSource = master.selectableBoxesForList;
-            bind(boxes, "SelectedValue", master.SelectedBox, "Box");
+            bind(boxes, "SelectedItem", master.SelectedBox, "Box");
             bind(left, "Text", master.Bleed, "Left");
             bind(right, "Text", master.Bleed, "Right");
             bind(top, "Text", master.Bleed, "Top");
@@ -67,7 +69,7 @@ namespace TicketNumerator
         /// </summary>
         private void bindControls()
         {
-            bind(pageSizeCombo, "SelectedValue", job, "thePDFpagesize");
+            bind(pageSizeCombo, "SelectedItem", job, "thePDFpagesize");
             bind(sheetWidthBox, "Text", job, "printsheetwidth");
             bind(sheetHeightBox, "Text", job, "printsheetheight");
             bind(ticketWidthBox, "Text", job.Ticket, "Width");
@@ -121,6 +123,15 @@ namespace TicketNumerator
         private void redraw()
         {
             picture.Image = job.drawBitmap(picture, showBack ? job.backMasterPage : job.frontMasterPage, stamps);
+        }
+
+        /// <summary>
+        /// A choice in a list is written to the job at once, as collationGroup writes its own.
+        /// </summary>
+        private void combo_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            Binding binding = ((ComboBox)sender).DataBindings["SelectedItem"];
+            if (binding != null) binding.WriteValue();
         }
 
         private void job_PropertyChanged(object sender, PropertyChangedEventArgs e)

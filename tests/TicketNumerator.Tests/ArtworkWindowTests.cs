@@ -69,6 +69,12 @@ namespace TicketNumerator.Tests
                     Ui.Menu(form, "aboutItem");
                     Assert.Equal("front.pdf", Ui.Find<Label>(form, "frontFileLabel").Text);
                     Assert.Equal("back.pdf", Ui.Find<Label>(form, "backFileLabel").Text);
+                    // Auto took the trim box; the media box makes the ticket the whole page.
+                    ComboBox boxes = Ui.Find<ComboBox>(form, "frontBoxCombo");
+                    Assert.Equal(TypeOfBox.TrimBox, boxes.SelectedItem);
+                    boxes.SelectedItem = TypeOfBox.MediaBox;
+                    Assert.Equal(283, Job(form).Ticket.WidthAsPoints, 3);
+                    boxes.SelectedItem = TypeOfBox.TrimBox;
                     Ui.Press(Ui.Find<Button>(form, "numberButton"));
                 }),
                 Ui.Numbered(form),

@@ -7,6 +7,7 @@ namespace TicketNumerator.Tests
     /// <summary>
     /// The rules that the numbering rests on, through engine.doNumbering and calcfunctions.
     /// </summary>
+    [Collection("Ui")]
     public class NumberingTests
     {
         [Fact]

@@ -8,7 +8,8 @@ using Xunit;
 namespace TicketNumerator.Tests
 {
     /// <summary>
-    /// The window tests share one display, so they run one at a time.
+    /// The window tests share one display, and tests that change the settings share them, so
+    /// they run one at a time.
     /// </summary>
     [CollectionDefinition("Ui", DisableParallelization = true)]
     public class UiCollection
