@@ -136,13 +136,27 @@ namespace TicketNumerator
 
         private void job_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
-            // A named size sets the sheet's width and height without telling their fields.
-            if (e.PropertyName == "thePDFpagesize")
+            // The fields bound to what changed read it again, bar the one being typed in; a named
+            // size sets the sheet's width and height without telling their fields.
+            foreach (Binding binding in allControls(this).SelectMany(c => c.DataBindings.Cast<Binding>()))
             {
-                sheetWidthBox.DataBindings[0].ReadValue();
-                sheetHeightBox.DataBindings[0].ReadValue();
+                string member = binding.BindingMemberInfo.BindingField;
+                bool changed = string.Equals(member, e.PropertyName, StringComparison.OrdinalIgnoreCase)
+                    || e.PropertyName == "thePDFpagesize" && member.StartsWith("printsheet");
+                if (binding.DataSource == sender && changed && !binding.Control.Focused)
+                    binding.ReadValue();
             }
             redraw();
+        }
+
+        private static IEnumerable<Control> allControls(Control parent)
+        {
+            foreach (Control child in parent.Controls)
+            {
+                yield return child;
+                foreach (Control grandchild in allControls(child))
+                    yield return grandchild;
+            }
         }
 
         private void Form1_TemplateChanged(object sender, TemplateChangedEventArgs e)

@@ -1571,9 +1571,9 @@ namespace TicketNumerator
             double tempImagePrintWidth = _Printsheetwidth;
             _Printsheetwidth = _Printsheetheight;
             // Swaps the stored point values directly, without the unit conversion.
-            NotifyPropertyChanged("PrintSheetHeight");
+            NotifyPropertyChanged("printsheetwidth");
             _Printsheetheight = tempImagePrintWidth;
-            NotifyPropertyChanged("PrintSheetWidth");
+            NotifyPropertyChanged("printsheetheight");
         }
         /// <summary>
         /// sets the size of the ticket and the trim 

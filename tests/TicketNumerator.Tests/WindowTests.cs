@@ -96,6 +96,13 @@ namespace TicketNumerator.Tests
                     Assert.Equal(PageSize.A4, Ui.Find<ComboBox>(form, "pageSizeCombo").SelectedItem);
                     Assert.True(Ui.Find<RadioButton>(form, "rightleftflowRadio").Checked);
                     Assert.StartsWith("12 , 20 | 270° | Right", ((stamp)Ui.Find<ListBox>(form, "stampList").Items[0]).DisplayString);
+                    // Swap turns the sheet; another unit reads every field anew.
+                    Ui.Press(Ui.Find<Button>(form, "swapButton"));
+                    Assert.Equal("297.0542", Ui.Find<TextBox>(form, "sheetWidthBox").Text);
+                    Assert.Equal("209.9136", Ui.Find<TextBox>(form, "sheetHeightBox").Text);
+                    Ui.Find<ComboBox>(form, "unitsCombo").SelectedItem = "Inches";
+                    Assert.Equal("3.5431", Ui.Find<TextBox>(form, "ticketWidthBox").Text);
+                    Ui.Find<ComboBox>(form, "unitsCombo").SelectedItem = "Millimetres";
                     Ui.Find<TextBox>(form, "suffixBox").Text = "-end";
                     form.Close();
                 }),
