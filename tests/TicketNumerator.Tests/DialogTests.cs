@@ -4,7 +4,6 @@ using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -124,11 +123,6 @@ namespace TicketNumerator.Tests
             Assert.True(job.leftRightFlow);
         }
 
-        static void Raise(Control control, string method, EventArgs e)
-        {
-            control.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { e });
-        }
-
         [Fact]
         public void SectionClosesAndOpensFromItsHeaderAndKeys()
         {
@@ -142,14 +136,14 @@ namespace TicketNumerator.Tests
                 int open = section.Height;
                 Assert.Equal((int)(120 * section.CurrentScaleFactor.Height), open);
 
-                Raise(section, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 30, 10, 0));
+                Ui.Raise(section, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 30, 10, 0));
                 Assert.Equal(24, section.Height);
-                Raise(field, "OnKeyDown", new KeyEventArgs(Keys.Right | Keys.Control));
+                Ui.Raise(field, "OnKeyDown", new KeyEventArgs(Keys.Right | Keys.Control));
                 Assert.Equal(open, section.Height);
-                Raise(field, "OnKeyDown", new KeyEventArgs(Keys.Left | Keys.Control));
+                Ui.Raise(field, "OnKeyDown", new KeyEventArgs(Keys.Left | Keys.Control));
                 Assert.Equal(24, section.Height);
                 // A click below the header does nothing.
-                Raise(section, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 30, 60, 0));
+                Ui.Raise(section, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 30, 60, 0));
                 Assert.Equal(24, section.Height);
             }
         }

@@ -57,7 +57,13 @@ namespace TicketNumerator.Tests
         public static void Press(Control control)
         {
             if (control is Button) ((Button)control).PerformClick();
-            else control.GetType().GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
+            else Raise(control, "OnClick", EventArgs.Empty);
+        }
+
+        /// <summary>Raises a control's event through its protected On... method, as a person's input would.</summary>
+        public static void Raise(Control control, string method, EventArgs e)
+        {
+            control.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { e });
         }
 
         /// <summary>A step that does one thing.</summary>
