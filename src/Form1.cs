@@ -27,10 +27,12 @@ namespace TicketNumerator
         static readonly XStringFormat[] alignments = { XStringFormats.BaseLineLeft, XStringFormats.BaseLineCenter, XStringFormats.BaseLineRight };
 
         public event EventHandler<TemplateChangedEventArgs> TemplateChanged;
+        readonly List<Control> controls;
 
         public Form1()
         {
             InitializeComponent();
+            controls = allControls(this).ToList();
             pageSizeCombo.DataSource = Enum.GetValues(typeof(PageSize));
             unitsCombo.SelectedItem = Settings.Default.units;
             rotationCombo.SelectedIndex = 0;
@@ -138,7 +140,7 @@ namespace TicketNumerator
         {
             // The fields bound to what changed read it again, bar the one being typed in; a named
             // size sets the sheet's width and height without telling their fields.
-            foreach (Binding binding in allControls(this).SelectMany(c => c.DataBindings.Cast<Binding>()))
+            foreach (Binding binding in controls.SelectMany(c => c.DataBindings.Cast<Binding>()))
             {
                 string member = binding.BindingMemberInfo.BindingField;
                 bool changed = string.Equals(member, e.PropertyName, StringComparison.OrdinalIgnoreCase)
