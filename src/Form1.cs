@@ -110,10 +110,9 @@ namespace TicketNumerator
 
         private void refreshLists()
         {
-            blanksList.DataSource = null;
-            blanksList.DataSource = job.BlanksRepeatsList;
-            stampList.DataSource = null;
-            stampList.DataSource = stamps;
+            // Copies: Mono's list control keeps a list's old selection, past its end once it shrinks.
+            blanksList.DataSource = job.BlanksRepeatsList.ToList();
+            stampList.DataSource = new ArrayList(stamps);
             stampList.DisplayMember = "DisplayString";
         }
 

@@ -114,6 +114,43 @@ namespace TicketNumerator.Tests
         }
 
         [Fact]
+        public void RemovingTheLastBlankAndPositionKeepsTheListsAndTheJobAlike()
+        {
+            string nsx = Path.Combine(TestPdfs.TempFolder(), "job.nsx");
+            Form1 form = new Form1();
+            Queue<Action<Form>> answers = new Queue<Action<Form>>(new[] { Ui.FileName(nsx), Ui.Click("No") });
+            List<string> seen = Ui.Drive(form, answers,
+                Ui.Do(() =>
+                {
+                    ListBox blanks = Ui.Find<ListBox>(form, "blanksList");
+                    ListBox stamps = Ui.Find<ListBox>(form, "stampList");
+                    Ui.Press(Ui.Find<Button>(form, "addBlankButton"));
+                    Ui.Press(Ui.Find<Button>(form, "addRepeatButton"));
+                    blanks.SelectedIndex = 1;
+                    Ui.Press(Ui.Find<Button>(form, "removeBlankButton"));
+                    Ui.Press(Ui.Find<Button>(form, "addBlankButton"));
+                    AddStamp(form, "10", "20", 0, 0);
+                    AddStamp(form, "60", "40", 0, 0);
+                    stamps.SelectedIndex = 1;
+                    Ui.Press(Ui.Find<Button>(form, "removeStampButton"));
+                    AddStamp(form, "30", "30", 0, 0);
+                    Assert.Equal(new[] { "Blank", "Blank" }, blanks.Items.Cast<string>());
+                    Assert.Equal(new[] { 10.0, 30.0 }, stamps.Items.Cast<stamp>().Select(s => Math.Round(s.X)));
+                    Ui.Menu(form, "saveJobAsItem");
+                    form.Close();
+                }));
+
+            // The file dialog and the closing question, nothing else.
+            Assert.Equal(2, seen.Count);
+            using (StreamReader reader = new StreamReader(nsx))
+            {
+                engine job = (engine)new XmlSerializer(typeof(engine)).Deserialize(reader);
+                Assert.Equal(new[] { "Blank", "Blank" }, job.BlanksRepeatsList);
+                Assert.Equal(new[] { 10.0, 30.0 }, job.Ticket.arrayofstamps.Cast<stamp>().Select(s => Math.Round(s.X)));
+            }
+        }
+
+        [Fact]
         public void OnePageTestWritesTheFirstSheetBesideTheChosenFile()
         {
             string folder = TestPdfs.TempFolder();
