@@ -19,13 +19,13 @@ namespace TicketNumerator
         public downloadForm()
         {
             InitializeComponent();
+            myWebClient.DownloadProgressChanged += MyWebClient_DownloadProgressChanged;
+            myWebClient.DownloadFileCompleted += MyWebClient_DownloadFileCompleted;
             downloadAndInstall();
         }
 
         public void downloadAndInstall()
         {
-            myWebClient.DownloadProgressChanged += MyWebClient_DownloadProgressChanged;
-            myWebClient.DownloadFileCompleted += MyWebClient_DownloadFileCompleted;
             myWebClient.DownloadFileAsync(new Uri(Properties.Settings.Default.downloadAddress), pathToDownload, pathToDownload);
         }
 
@@ -44,7 +44,7 @@ namespace TicketNumerator
                     CleanUp();
                     downloadAndInstall();
                 }
-                MessageBox.Show(rm.GetString("Sorry the download failed. Please try again later."), rm.GetString("Download Failed."), MessageBoxButtons.OK);
+                else MessageBox.Show(rm.GetString("Sorry the download failed. Please try again later."), rm.GetString("Download Failed."), MessageBoxButtons.OK);
             }
             else
             {

@@ -190,7 +190,7 @@ namespace TicketNumerator.Tests
 
         /// <summary>
         /// Runs downloadForm from a window against stubs/update-server; the window closes once a
-        /// message has been answered and none is open.
+        /// message has been answered and no other has opened for two seconds.
         /// </summary>
         static List<string> Download(string file)
         {
@@ -204,7 +204,12 @@ namespace TicketNumerator.Tests
                 using (Timer answer = Ui.Answer(seen, Ui.Close))
                 using (Timer closer = new Timer { Interval = 500 })
                 {
-                    closer.Tick += (s, e) => { if (seen.Count > 0 && !Application.OpenForms.Cast<Form>().Any(f => f.Modal)) host.Close(); };
+                    int answered = 0, quiet = 0;
+                    closer.Tick += (s, e) =>
+                    {
+                        if (seen.Count != answered || Application.OpenForms.Cast<Form>().Any(f => f.Modal)) { answered = seen.Count; quiet = 0; }
+                        else if (answered > 0 && ++quiet == 4) host.Close();
+                    };
                     closer.Start();
                     Ui.Run(host, () => new downloadForm().Show(host));
                 }
@@ -233,8 +238,8 @@ namespace TicketNumerator.Tests
         [Fact]
         public void FailedDownloadShowsItsMessage()
         {
-            List<string> seen = Download("missing.exe");
-            Assert.Equal("Download Failed.", seen.First());
+            // The tries after the first are quiet; the last one's failure shows once.
+            Assert.Equal(new[] { "Download Failed." }, Download("missing.exe"));
             Assert.False(isClosing.quitWithoutSaving);
         }
     }
