@@ -774,13 +774,14 @@ namespace TicketNumerator
                deleteFile(thisIMP.PathToNumberedImposition);
             }
 
-            // The merge runs as many rounds as the longest numbered document has pages.
+            // The merge runs as many rounds as the longest numbered document has sheets: pages, or
+            // front/back pairs when double-sided.
             int maxpagecount = getHighestPageCount(ImposedNumberedImpositions);
 
             if (isDoubleSided == true)
             {
                 int pageCounter = 0;
-                for (int j = 0; j < maxpagecount; j++)
+                for (int j = 0; j < maxpagecount / 2; j++)
                 {
                     worker.ReportProgress(100, rm.GetString("combining_files"));
                     // Each round takes one sheet, or one front/back pair, from every imported page

@@ -98,6 +98,35 @@ namespace TicketNumerator.Tests
         }
 
         [Fact]
+        public void TwoSidedJobGivesOnePairForEachFrontPageOnEachSheet()
+        {
+            string folder = TestPdfs.TempFolder();
+            string front = System.IO.Path.Combine(folder, "front.pdf"), back = System.IO.Path.Combine(folder, "back.pdf");
+            TestPdfs.Artwork(front, 255, 142, 2, "FRONT");
+            TestPdfs.Artwork(back, 255, 142, 1, "BACK");
+            engine job = TestPdfs.Job(2, 1, 4);
+            job.collationOption = 3;
+            job.useMasterPage = job.useBackMasterPage = true;
+            job.frontMasterPage.filePath = front;
+            job.frontMasterPage.ImportedPages.Add(new ImportedPageInPDF());
+            job.frontMasterPage.ImportedPages.Add(new ImportedPageInPDF { PageNumber = 1, IsNumbered = false });
+            job.backMasterPage.filePath = back;
+            job.backMasterPage.ImportedPages.Add(new ImportedPageInPDF());
+            job.createStamp(5, 5, 0, PdfSharp.Drawing.XStringFormats.BaseLineLeft, 8, job.Ticket.backarrayofstamps);
+
+            string pdf = TestPdfs.Number(job);
+            string[] pages = TestPdfs.Pages(pdf);
+            List<int[]> numbers = TestPdfs.Numbers(pdf);
+
+            // Two sheets, each: numbered front page and its back, then the unnumbered one and its back.
+            Assert.Equal(new[] { "FRONTA", "BACKA", "FRONTB", "BACKA", "FRONTA", "BACKA", "FRONTB", "BACKA" },
+                pages.Select(p => new[] { "FRONTA", "FRONTB", "BACKA" }.Single(p.Contains)));
+            Assert.Equal(new[] { 1, 2 }, numbers[0]);
+            Assert.Empty(numbers[2]);
+            Assert.Equal(new[] { 3, 4 }, numbers[4]);
+        }
+
+        [Fact]
         public void BackNumbersInterleaveWithTheFrontsAndRepeatInPairs()
         {
             engine job = TestPdfs.Job(2, 1, 4);
