@@ -775,13 +775,13 @@ namespace TicketNumerator
             }
 
             // The merge runs as many rounds as the longest numbered document has sheets: pages, or
-            // front/back pairs when double-sided.
+            // front/back pairs when double-sided, an odd last page (after a Blank) taking a round too.
             int maxpagecount = getHighestPageCount(ImposedNumberedImpositions);
 
             if (isDoubleSided == true)
             {
                 int pageCounter = 0;
-                for (int j = 0; j < maxpagecount / 2; j++)
+                for (int j = 0; j < (maxpagecount + 1) / 2; j++)
                 {
                     worker.ReportProgress(100, rm.GetString("combining_files"));
                     // Each round takes one sheet, or one front/back pair, from every imported page

@@ -174,6 +174,8 @@ namespace TicketNumerator.Tests
         {
             string folder = TestPdfs.TempFolder();
             File.WriteAllText(Path.Combine(folder, "ticketnumerator.exe"), "served build");
+            string target = Path.Combine(Path.GetTempPath(), "TicketNumerator.exe");
+            File.Delete(target);
             using (UpdateServer server = new UpdateServer(folder))
             {
                 Properties.Settings.Default["downloadAddress"] = server.Address + "download/ticketnumerator.exe?upd";
@@ -184,6 +186,7 @@ namespace TicketNumerator.Tests
                     List<string> seen = Ui.Drive(form, new Queue<Action<Form>>(new[] { Ui.Click("OK") }),
                         Ui.Do(() => Ui.Menu(form, "downloadItem")));
                     Assert.Equal(new[] { "Download Failed." }, seen);
+                    Assert.Equal("served build", File.ReadAllText(target));
                     Assert.False(form.Visible);
                 }
                 finally

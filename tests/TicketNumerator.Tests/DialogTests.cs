@@ -195,7 +195,6 @@ namespace TicketNumerator.Tests
         static List<string> Download(string file)
         {
             string folder = TestPdfs.TempFolder();
-            File.WriteAllText(Path.Combine(folder, "ticketnumerator.exe"), "served build");
             List<string> seen = new List<string>();
             using (UpdateServer server = new UpdateServer(folder))
             {
@@ -215,24 +214,6 @@ namespace TicketNumerator.Tests
                 }
             }
             return seen;
-        }
-
-        [Fact]
-        public void DownloadFetchesTheServedFileAndQuitsWithoutAsking()
-        {
-            string target = Path.Combine(Path.GetTempPath(), "TicketNumerator.exe");
-            File.Delete(target);
-            try
-            {
-                // The served file is no program, so starting it fails here after the download.
-                Download("ticketnumerator.exe");
-                Assert.Equal("served build", File.ReadAllText(target));
-                Assert.True(isClosing.quitWithoutSaving);
-            }
-            finally
-            {
-                isClosing.quitWithoutSaving = false;
-            }
         }
 
         [Fact]

@@ -127,6 +127,31 @@ namespace TicketNumerator.Tests
         }
 
         [Fact]
+        public void TwoSidedJobKeepsTheBlankAfterItsLastPair()
+        {
+            string folder = TestPdfs.TempFolder();
+            string front = System.IO.Path.Combine(folder, "front.pdf"), back = System.IO.Path.Combine(folder, "back.pdf");
+            TestPdfs.Artwork(front, 255, 142, 1, "FRONT");
+            TestPdfs.Artwork(back, 255, 142, 1, "BACK");
+            engine job = TestPdfs.Job(2, 1, 2);
+            job.useMasterPage = job.useBackMasterPage = true;
+            job.frontMasterPage.filePath = front;
+            job.frontMasterPage.ImportedPages.Add(new ImportedPageInPDF());
+            job.backMasterPage.filePath = back;
+            job.backMasterPage.ImportedPages.Add(new ImportedPageInPDF());
+            job.createStamp(5, 5, 0, PdfSharp.Drawing.XStringFormats.BaseLineLeft, 8, job.Ticket.backarrayofstamps);
+            job.BlanksRepeatsList.Add("Blank");
+
+            string[] pages = TestPdfs.Pages(TestPdfs.Number(job));
+
+            // One sheet: front, back, and the blank as the odd last page.
+            Assert.Equal(3, pages.Length);
+            Assert.Contains("FRONTA", pages[0]);
+            Assert.Contains("BACKA", pages[1]);
+            Assert.Equal("", pages[2].Trim());
+        }
+
+        [Fact]
         public void BackNumbersInterleaveWithTheFrontsAndRepeatInPairs()
         {
             engine job = TestPdfs.Job(2, 1, 4);
