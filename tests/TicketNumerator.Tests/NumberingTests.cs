@@ -97,22 +97,32 @@ namespace TicketNumerator.Tests
             Assert.Equal(new[] { new[] { 9, 10, 11, 12 }, new[] { 5, 6, 7, 8 }, new[] { 1, 2, 3, 4 } }, pages);
         }
 
-        [Fact]
-        public void TwoSidedJobGivesOnePairForEachFrontPageOnEachSheet()
+        /// <summary>
+        /// A 2 x 1 job over front artwork of that many pages, its first imported, and a one-page
+        /// back with a number position of its own.
+        /// </summary>
+        static engine TwoSidedJob(int frontPages, int range)
         {
             string folder = TestPdfs.TempFolder();
             string front = System.IO.Path.Combine(folder, "front.pdf"), back = System.IO.Path.Combine(folder, "back.pdf");
-            TestPdfs.Artwork(front, 255, 142, 2, "FRONT");
+            TestPdfs.Artwork(front, 255, 142, frontPages, "FRONT");
             TestPdfs.Artwork(back, 255, 142, 1, "BACK");
-            engine job = TestPdfs.Job(2, 1, 4);
-            job.collationOption = 3;
+            engine job = TestPdfs.Job(2, 1, range);
             job.useMasterPage = job.useBackMasterPage = true;
             job.frontMasterPage.filePath = front;
             job.frontMasterPage.ImportedPages.Add(new ImportedPageInPDF());
-            job.frontMasterPage.ImportedPages.Add(new ImportedPageInPDF { PageNumber = 1, IsNumbered = false });
             job.backMasterPage.filePath = back;
             job.backMasterPage.ImportedPages.Add(new ImportedPageInPDF());
             job.createStamp(5, 5, 0, PdfSharp.Drawing.XStringFormats.BaseLineLeft, 8, job.Ticket.backarrayofstamps);
+            return job;
+        }
+
+        [Fact]
+        public void TwoSidedJobGivesOnePairForEachFrontPageOnEachSheet()
+        {
+            engine job = TwoSidedJob(2, 4);
+            job.collationOption = 3;
+            job.frontMasterPage.ImportedPages.Add(new ImportedPageInPDF { PageNumber = 1, IsNumbered = false });
 
             string pdf = TestPdfs.Number(job);
             string[] pages = TestPdfs.Pages(pdf);
@@ -129,17 +139,7 @@ namespace TicketNumerator.Tests
         [Fact]
         public void TwoSidedJobKeepsTheBlankAfterItsLastPair()
         {
-            string folder = TestPdfs.TempFolder();
-            string front = System.IO.Path.Combine(folder, "front.pdf"), back = System.IO.Path.Combine(folder, "back.pdf");
-            TestPdfs.Artwork(front, 255, 142, 1, "FRONT");
-            TestPdfs.Artwork(back, 255, 142, 1, "BACK");
-            engine job = TestPdfs.Job(2, 1, 2);
-            job.useMasterPage = job.useBackMasterPage = true;
-            job.frontMasterPage.filePath = front;
-            job.frontMasterPage.ImportedPages.Add(new ImportedPageInPDF());
-            job.backMasterPage.filePath = back;
-            job.backMasterPage.ImportedPages.Add(new ImportedPageInPDF());
-            job.createStamp(5, 5, 0, PdfSharp.Drawing.XStringFormats.BaseLineLeft, 8, job.Ticket.backarrayofstamps);
+            engine job = TwoSidedJob(1, 2);
             job.BlanksRepeatsList.Add("Blank");
 
             string[] pages = TestPdfs.Pages(TestPdfs.Number(job));
