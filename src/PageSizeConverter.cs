@@ -43,7 +43,7 @@ namespace TicketNumerator
                 case PageSize.B1:
                     return new Size(2004, 2835);
                 case PageSize.B2:
-                    return new Size(4252, 1417);
+                    return new Size(1417, 2004);
                 case PageSize.B3:
                     return new Size(1001, 1417);
                 case PageSize.B4:

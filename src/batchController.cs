@@ -40,8 +40,9 @@ namespace TicketNumerator
             {
                 LogWriter.writeLog(fe.Message + " Please check that the .NSX file exists in the location specified, and that it is spelled correctly.");    
             }
-            catch (Exception)
+            catch (Exception e)
 	        {
+                LogWriter.writeLog(e.Message);
             }      
         }
 
@@ -58,8 +59,7 @@ namespace TicketNumerator
             // The running index makes output names unique per batch, e.g. ticket.pdf becomes
             // ticket_1_NUMBERED.pdf.
             int i = 1;
-            // Every file in the folder is processed regardless of extension, and the job instance
-            // is reused with only path and output name changed.
+            // The job instance is reused with only path and output name changed.
             foreach(string file in files)
             {
                 worker = new BackgroundWorker();
@@ -82,12 +82,11 @@ namespace TicketNumerator
             // FileNotFoundException in the constructor's handler.
             StreamReader filestream = new StreamReader(p);
 
-            // On a deserialize failure the error is logged and job stays null, and the stream is
-            // not closed.
+            // On a deserialize failure the error is logged and job stays null; the stream is closed
+            // either way.
             try
             {
                 job = (engine)serializer.Deserialize(filestream);
-                filestream.Close();
             }
             catch (InvalidOperationException e)
             {
@@ -97,6 +96,10 @@ namespace TicketNumerator
             {
                 LogWriter.writeLog(ex.Message);
             }
+            finally
+            {
+                filestream.Close();
+            }
         }
 
         private string[] createSourceList(string source)
@@ -105,9 +108,9 @@ namespace TicketNumerator
             string[] FileList;
             
             // GetAttributes throws if the source does not exist. A directory gives its top-level
-            // files only, not subfolders.
+            // PDFs only, not subfolders, and not the _NUMBERED outputs of an earlier run.
             if ((File.GetAttributes(source) & FileAttributes.Directory) == FileAttributes.Directory)
-                FileList = Directory.GetFiles(source);
+                FileList = Array.FindAll(Directory.GetFiles(source, "*.pdf"), f => !f.EndsWith("_NUMBERED.pdf"));
             else
             {
                 FileList = new string[] { source };

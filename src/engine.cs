@@ -208,6 +208,7 @@ namespace TicketNumerator
             _backmasterpage = value; 
           
             NotifyPropertyChanged("backMasterPage");
+            createHandlers();
         
         } }
 
@@ -241,7 +242,7 @@ namespace TicketNumerator
         } }
 
         public double printsheetwidth { get { return calcfunctions.convertUnitBack(_Printsheetwidth); } set {
-            if (value == _Printsheetwidth) return;
+            if (value == printsheetwidth) return;
             _Printsheetwidth = calcfunctions.convertUnit(value);
             NotifyPropertyChanged("printsheetwidth");
             
@@ -249,7 +250,7 @@ namespace TicketNumerator
         }
 
         public double printsheetheight { get { return calcfunctions.convertUnitBack(_Printsheetheight); } set {
-            if (value == _Printsheetheight) return;
+            if (value == printsheetheight) return;
             _Printsheetheight = calcfunctions.convertUnit(value);
             NotifyPropertyChanged("printsheetheight");    
         } }
@@ -295,7 +296,7 @@ namespace TicketNumerator
             if (value == _startnumber) return;
             _startnumber = value; NotifyPropertyChanged("startnumber"); } }
         public double gutter { get { return calcfunctions.convertUnitBack(_gutter); } set {
-            if (value == _gutter) return;
+            if (value == gutter) return;
             _gutter = calcfunctions.convertUnit(value);
             NotifyPropertyChanged("gutter");
         
@@ -371,13 +372,13 @@ namespace TicketNumerator
             NotifyPropertyChanged("BlanksRepeatList");
         } }
         public double CustomOffsetRight { get { return calcfunctions.convertUnitBack(_customoffsetright); } set {
-            if (value == _customoffsetright) return;
+            if (value == CustomOffsetRight) return;
             _customoffsetright = calcfunctions.convertUnit(value);
             NotifyPropertyChanged("CustomOffsetRight");
         
         } }
         public double CustomOffsetTop { get { return calcfunctions.convertUnitBack(_customoffsettop); } set {
-            if (value == _customoffsettop) return;
+            if (value == CustomOffsetTop) return;
             _customoffsettop = calcfunctions.convertUnit(value);
             NotifyPropertyChanged("CustomOffsetTop");
         
@@ -425,11 +426,12 @@ namespace TicketNumerator
 
         private void createHandlers()
         {
-            // Removing the handler before adding it keeps repeated calls from attaching the bleed
-            // handler twice.
+            // Removing each handler before adding it keeps repeated calls from attaching it twice.
             frontMasterPage.Bleed.PropertyChanged -= new PropertyChangedEventHandler(FrontBleed_PropertyChanged);
             frontMasterPage.Bleed.PropertyChanged += new PropertyChangedEventHandler(FrontBleed_PropertyChanged);
+            frontMasterPage.SelectedBox.PropertyChanged -= new PropertyChangedEventHandler(FrontSelectedBox_PropertyChanged);
             frontMasterPage.SelectedBox.PropertyChanged += new PropertyChangedEventHandler(FrontSelectedBox_PropertyChanged);
+            backMasterPage.SelectedBox.PropertyChanged -= new PropertyChangedEventHandler(BackSelectedBox_PropertyChanged);
             backMasterPage.SelectedBox.PropertyChanged += new PropertyChangedEventHandler(BackSelectedBox_PropertyChanged);
             
         }
@@ -465,6 +467,8 @@ namespace TicketNumerator
         public PdfDocument doNumbering(BackgroundWorker worker, bool onePageTest)
         {
             worker.ReportProgress(1, rm.GetString("beginning_numbering_job"));
+            // Set again below, for this run alone, where back numbers go on plain backs.
+            _hasNumberedButBlankBack = false;
             
             double ticketWidth = _Ticket.WidthAsPoints;
             double ticketheight = _Ticket.HeightAsPoints;             
@@ -582,9 +586,9 @@ namespace TicketNumerator
                 deleteFile(page.PathToMasterImposition);
                
             }
-            // The back master is deleted only after all fronts are done, because every front
+            // The back masters are deleted only after all fronts are done, because every front
             // reuses ImportedPages[0].
-            if(_backmasterpage.ImportedPages.Count > 0) deleteFile(_backmasterpage.ImportedPages[0].PathToMasterImposition);
+            foreach (ImportedPageInPDF page in _backmasterpage.ImportedPages) deleteFile(page.PathToMasterImposition);
             bool isDoubleSided = false;
 
             // Double-sided output needs back artwork or back stamps.
@@ -594,7 +598,7 @@ namespace TicketNumerator
             selectedIMP = mergeAllFiles(_frontmasterpage.ImportedPages  , isDoubleSided, worker);
             if (_reversenumber)
             {
-                selectedIMP = reversePageOrder(worker, selectedIMP);
+                selectedIMP = reversePageOrder(worker, selectedIMP, isDoubleSided);
             }
 
             return selectedIMP;
@@ -607,7 +611,7 @@ namespace TicketNumerator
             System.IO.File.Delete(file);
         }
            
-        private PdfDocument reversePageOrder(BackgroundWorker worker, PdfDocument numberedIMP)
+        private PdfDocument reversePageOrder(BackgroundWorker worker, PdfDocument numberedIMP, bool isDoubleSided)
         {
             //refactor the damn document.
             MemoryStream docmemstream = new MemoryStream();
@@ -620,10 +624,11 @@ namespace TicketNumerator
             int count = numberedIMP.PageCount;
             int resultpage = 0;
 
-            // Pages are taken from the last to the first, so sheet n comes out first.
+            // Pages are taken from the last to the first, so sheet n comes out first. Two-sided, each
+            // sheet keeps its front before its back: i ^ 1 is the other page of i's pair.
             for (int i = count - 1; i >= 0; i--)
             {
-                reversedIMP.InsertPage(resultpage, numberedIMP.Pages[i]);
+                reversedIMP.InsertPage(resultpage, numberedIMP.Pages[isDoubleSided && (i ^ 1) < count ? i ^ 1 : i]);
                 worker.ReportProgress(100, rm.GetString("reversing_pages"));
                 resultpage++;
             }
@@ -969,7 +974,7 @@ namespace TicketNumerator
 
             worker.ReportProgress(1, rm.GetString("setting_color"));
             //set up the font and stamp variables
-            Color theFontColour = Properties.Settings.Default.colour;
+            Color theFontColour = _color;
             XSolidBrush fontcolourbrush = new XSolidBrush(
                 new XColor { R = theFontColour.R, G = theFontColour.G, B = theFontColour.B });
 
@@ -1181,7 +1186,8 @@ namespace TicketNumerator
                             //draw white space to cap the shadow
                             gg.FillRectangle(whiteBrush, 20, 20, printwidth, printheight);
                             //draw page outline
-                            gg.DrawRectangle(new Pen(blackBrush), 20, 20, printwidth, printheight);
+                            using (Pen outlinePen = new Pen(blackBrush))
+                                gg.DrawRectangle(outlinePen, 20, 20, printwidth, printheight);
 
                         }
                         catch (IndexOutOfRangeException)
@@ -1548,8 +1554,8 @@ namespace TicketNumerator
 
         private void drawCropBMP(Graphics gfx, float x1, float y1, float x2, float y2)
         {
-            System.Drawing.Pen cropline = new Pen(Color.Gray, 0.5F);
-            gfx.DrawLine(cropline, x1, y1, x2, y2);
+            using (System.Drawing.Pen cropline = new Pen(Color.Gray, 0.5F))
+                gfx.DrawLine(cropline, x1, y1, x2, y2);
         }
         
         public void calculateTrimmedSize(masterTemplate masterpage)

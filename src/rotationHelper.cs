@@ -14,7 +14,7 @@ namespace TicketNumerator
             {
                 PdfPage page = pdfDoc.Pages[count];
                 // A page stored as landscape through a 90 or 270 rotation is reset to unrotated
-                // portrait. The ticket width and height are swapped to match.
+                // portrait. The ticket width and height are swapped to match, once a document.
                 if (PdfSharp.PageOrientation.Landscape == page.Orientation && (page.Rotate == 90 || page.Rotate == 270))
                 {
                     page.Rotate = 0;
@@ -22,8 +22,11 @@ namespace TicketNumerator
 
                     double w = job.Ticket.WidthAsPoints;
                     double h = job.Ticket.HeightAsPoints;
-                    job.Ticket.WidthAsPoints = h;
-                    job.Ticket.HeightAsPoints = w;
+                    if (!hasChanged)
+                    {
+                        job.Ticket.WidthAsPoints = h;
+                        job.Ticket.HeightAsPoints = w;
+                    }
                     hasChanged = true;
                 }
             }

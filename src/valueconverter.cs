@@ -60,8 +60,8 @@ namespace TicketNumerator
 
         /// <summary>
         /// ticketsperpage of 0 throws DivideByZeroException. Range 10 at 4 per page leaves
-        /// remainder 2. That is not above half a page, so 2 is added: range 12, 3 pages. A range of
-        /// 8 stays 8 on 2 pages.
+        /// remainder 2, so 2 is added: range 12, 3 pages; range 11 adds 1. A range of 8 stays 8 on
+        /// 2 pages.
         /// </summary>
         public static PageRangeandCountStruct calcpagecount(int ticketsperpage, int range)
         {
@@ -73,9 +73,8 @@ namespace TicketNumerator
             //to make sure division does not contain a fraction, ensuring an integer as a count
 
 
-            //i'm cool if page counts don't hit an integer, and again round up = ok in the case of fractions:
-            int halfPage = ticketsperpage / 2;
-            if (extrapages != 0 && extrapages <= halfPage)
+            //any remainder is padded up to a whole page:
+            if (extrapages != 0)
             {
                 extrapages = ticketsperpage - extrapages;
             }

@@ -126,6 +126,33 @@ namespace TicketNumerator.Tests
             Assert.Equal(Path.Combine(Path.GetTempPath(), Path.GetFileName(rotated)), copy);
             Assert.False(File.Exists(copy));
             Assert.True(File.Exists(rotated));
+
+            // A file whose pages are all turned turns the ticket once.
+            engine job = TestPdfs.Job(1, 1, 1);
+            TestPdfs.Artwork(rotated, 283, 170, 2, "TURN", 0, 90);
+            rotationHelper rotation = new rotationHelper();
+            rotation.HackPageRotation(rotated, job);
+            File.Delete(rotation.changedDoc);
+            Assert.Equal(new[] { 142.0, 255.0 }, new[] { job.Ticket.WidthAsPoints, job.Ticket.HeightAsPoints });
+        }
+
+        [Fact]
+        public void BackArtworkLoadedAfterARemoveFollowsItsPageBox()
+        {
+            string back = Path.Combine(TestPdfs.TempFolder(), "back.pdf");
+            TestPdfs.Artwork(back, 283, 170, 1, "BACK", 14);
+            Form1 form = new Form1();
+            Queue<Action<Form>> answers = new Queue<Action<Form>>(new[] { Ui.FileName(back), Ui.Click("removeButton"), Ui.FileName(back), Ui.Click("No") });
+            Ui.Drive(form, answers,
+                Ui.Do(() =>
+                {
+                    for (int i = 0; i < 3; i++)
+                        Ui.Press(Ui.Find<Button>(form, "loadBackButton"));
+                    Assert.Equal(14, Job(form).backMasterPage.Bleed.LeftAsPoints, 3);
+                    Ui.Find<ComboBox>(form, "backBoxCombo").SelectedItem = TypeOfBox.MediaBox;
+                    Assert.Equal(0, Job(form).backMasterPage.Bleed.LeftAsPoints, 3);
+                    form.Close();
+                }));
         }
 
         [Fact]

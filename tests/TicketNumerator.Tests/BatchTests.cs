@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Xml.Serialization;
 using PdfSharp.Drawing;
 using Xunit;
@@ -27,6 +28,14 @@ namespace TicketNumerator.Tests
             get { return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "TicketNumerator", "TicketNumeratorLog.txt"); }
         }
 
+        static string Save(engine job, string folder)
+        {
+            string nsx = Path.Combine(folder, "job.nsx");
+            using (StreamWriter writer = new StreamWriter(nsx))
+                new XmlSerializer(typeof(engine)).Serialize(writer, job);
+            return nsx;
+        }
+
         [Fact]
         public void FolderOfPdfsIsNumberedWithTheSavedJob()
         {
@@ -35,6 +44,9 @@ namespace TicketNumerator.Tests
             Directory.CreateDirectory(source);
             TestPdfs.Artwork(Path.Combine(source, "a.pdf"), 255, 142, 1, "FRONT");
             TestPdfs.Artwork(Path.Combine(source, "b.pdf"), 255, 142, 1, "FRONT");
+            // Neither a file of another kind nor an earlier run's output is numbered.
+            File.WriteAllText(Path.Combine(source, "notes.txt"), "notes");
+            TestPdfs.Artwork(Path.Combine(source, "old_1_NUMBERED.pdf"), 255, 142, 1);
 
             engine job = TestPdfs.Job(2, 2, 4);
             job.prefixstring = "N-";
@@ -42,9 +54,7 @@ namespace TicketNumerator.Tests
             job.useMasterPage = true;
             job.frontMasterPage.ImportedPages.Add(new ImportedPageInPDF());
             job.createStamp(60, 40, 0, XStringFormats.BaseLineRight, 10, job.Ticket.arrayofstamps);
-            string nsx = Path.Combine(folder, "job.nsx");
-            using (StreamWriter writer = new StreamWriter(nsx))
-                new XmlSerializer(typeof(engine)).Serialize(writer, job);
+            string nsx = Save(job, folder);
 
             RunProgram("\"" + nsx + "\"", "-source", "\"" + source + "\"", "-startnumber", "95", "-range", "8");
 
@@ -55,6 +65,8 @@ namespace TicketNumerator.Tests
             Assert.Contains("N-102", first);
             Assert.Contains("FRONTA", first);
             Assert.Equal(16, System.Text.RegularExpressions.Regex.Matches(second, @"N-\d{3}").Count);
+            Assert.Equal(new[] { "a.pdf", "a_1_NUMBERED.pdf", "b.pdf", "b_2_NUMBERED.pdf", "notes.txt", "old_1_NUMBERED.pdf" },
+                Directory.GetFiles(source).Select(Path.GetFileName).OrderBy(f => f, StringComparer.Ordinal));
         }
 
         [Fact]
@@ -68,12 +80,21 @@ namespace TicketNumerator.Tests
 
             RunProgram("\"" + missing + "\"", "-source", "\"" + folder + "\"");
             RunProgram("\"" + missing + "\"", "-source", "\"" + folder + "\"", "-range", "many");
+            // Artwork that is no PDF fails the numbering itself.
+            string other = TestPdfs.TempFolder(), broken = Path.Combine(other, "broken.pdf");
+            File.WriteAllText(broken, "not a pdf");
+            engine job = TestPdfs.Job(1, 1, 1);
+            job.useMasterPage = true;
+            job.frontMasterPage.ImportedPages.Add(new ImportedPageInPDF());
+            RunProgram("\"" + Save(job, other) + "\"", "-source", "\"" + broken + "\"");
 
-            string[] lines = File.ReadAllText(LogFile).Substring(before).Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
-            Assert.Equal(2, lines.Length);
+            // The entries, each from its first line (a message may run on over more).
+            string[] lines = File.ReadAllText(LogFile).Substring(before).Split('\n').Where(l => l.Contains(" --- ")).ToArray();
+            Assert.Equal(3, lines.Length);
             Assert.Contains(missing, lines[0]);
             Assert.Contains("Please check that the .NSX file exists", lines[0]);
             Assert.Contains("(Please check that your file paths are accurate and that your range and startnumber values are correct.)", lines[1]);
+            Assert.Contains("PDF", lines[2]);
             Assert.Equal(new[] { "a.pdf" }, Array.ConvertAll(Directory.GetFiles(folder), Path.GetFileName));
         }
     }

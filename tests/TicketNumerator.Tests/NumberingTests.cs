@@ -1,5 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
+using PdfSharp.Pdf;
+using PdfSharp.Pdf.IO;
 using Xunit;
 
 namespace TicketNumerator.Tests
@@ -39,9 +41,16 @@ namespace TicketNumerator.Tests
             PageRangeandCountStruct small = calcfunctions.calcpagecount(4, 10);
             Assert.Equal(12, small.pagerange);
             Assert.Equal(3, small.pagecount);
-            // A larger remainder still gives the one sheet more.
+            // A larger remainder still gives the one sheet more, filled up to a whole sheet too.
             Assert.Equal(3, calcfunctions.calcpagecount(4, 11).pagecount);
+            Assert.Equal(12, calcfunctions.calcpagecount(4, 11).pagerange);
             Assert.Equal(2, calcfunctions.calcpagecount(4, 8).pagecount);
+        }
+
+        [Fact]
+        public void NamedSheetSizeIsPortraitInPoints()
+        {
+            Assert.Equal(new System.Drawing.Size(1417, 2004), PageSizeConverter.ToSize(PageSize.B2));
         }
 
         [Fact]
@@ -95,6 +104,27 @@ namespace TicketNumerator.Tests
             List<int[]> pages = TestPdfs.Numbers(TestPdfs.Number(job));
 
             Assert.Equal(new[] { new[] { 9, 10, 11, 12 }, new[] { 5, 6, 7, 8 }, new[] { 1, 2, 3, 4 } }, pages);
+
+            // Two-sided, each sheet keeps its front before its back.
+            engine twoSided = TwoSidedJob(1, 4);
+            twoSided.collationOption = 3;
+            twoSided.reversenumber = true;
+            string pdf = TestPdfs.Number(twoSided);
+            Assert.Equal(new[] { "FRONTA", "BACKA", "FRONTA", "BACKA" }, TestPdfs.Pages(pdf).Select(p => p.Contains("FRONTA") ? "FRONTA" : "BACKA"));
+            Assert.Equal(new[] { 3, 4 }, TestPdfs.Numbers(pdf)[0]);
+        }
+
+        [Fact]
+        public void NumbersArePrintedInTheJobsColourNotTheSettingsOne()
+        {
+            engine job = TestPdfs.Job(1, 1, 1);
+            job.color = System.Drawing.Color.Red;
+            Assert.NotEqual(job.color, Properties.Settings.Default.colour);
+
+            PdfPage page = PdfReader.Open(TestPdfs.Number(job), PdfDocumentOpenMode.Import).Pages[0];
+            string content = string.Concat(Enumerable.Range(0, page.Contents.Elements.Count)
+                .Select(i => System.Text.Encoding.ASCII.GetString(page.Contents.Elements.GetDictionary(i).Stream.UnfilteredValue)));
+            Assert.Contains("1 0 0 rg", content);
         }
 
         /// <summary>
@@ -169,6 +199,10 @@ namespace TicketNumerator.Tests
             // The back runs its columns the other way, so ticket 1's back lies behind ticket 1.
             Assert.True(pages[0].IndexOf('1') < pages[0].IndexOf('2'));
             Assert.True(pages[1].IndexOf('2') < pages[1].IndexOf('1'));
+
+            // With the back numbers taken off, the same job is one-sided again.
+            job.Ticket.backarrayofstamps.Clear();
+            Assert.Equal(new[] { new[] { 1, 2 }, new[] { 1, 2 }, new[] { 3, 4 }, new[] { 3, 4 } }, TestPdfs.Numbers(TestPdfs.Number(job)));
         }
     }
 }
