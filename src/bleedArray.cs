@@ -38,9 +38,7 @@ namespace TicketNumerator
             get { return calcfunctions.convertUnitBack(this._left); }
             set
             {
-                // The incoming value is in display units but is compared with the stored points,
-                // so the change check can misfire when the units differ.
-                if (value != this._left)
+                if (value != Left)
                 {
                     this._left = calcfunctions.convertUnit(value);
                     NotifyPropertyChanged("Left");
@@ -53,7 +51,7 @@ namespace TicketNumerator
             get { return calcfunctions.convertUnitBack(this._right); }
             set
             {
-                if (value != this._right)
+                if (value != Right)
                 {
                     this._right = calcfunctions.convertUnit(value);
                     NotifyPropertyChanged("Right");
@@ -66,7 +64,7 @@ namespace TicketNumerator
             get { return calcfunctions.convertUnitBack(this._top); }
             set
             {
-                if (value != this._top)
+                if (value != Top)
                 {
                     this._top = calcfunctions.convertUnit(value);
                     NotifyPropertyChanged("Top");
@@ -79,7 +77,7 @@ namespace TicketNumerator
             get { return calcfunctions.convertUnitBack(this._bottom); }
             set
             {
-                if (value != this._bottom)
+                if (value != Bottom)
                 {
                     this._bottom = calcfunctions.convertUnit(value);
                     NotifyPropertyChanged("Bottom");

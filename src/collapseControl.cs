@@ -84,7 +84,7 @@ namespace TicketNumerator
         private void drawFocusLine(Graphics graphics, RectangleF fillArea)
         {
             // The focus line is drawn at about 30 percent opacity (76 of 255) of the text colour.
-            Pen focusPen = new Pen(Color.FromArgb(76,TextColor), 1);
+            using (Pen focusPen = new Pen(Color.FromArgb(76,TextColor), 1))
             // Underlines the header text starting past the triangle, 3 pixels above the header
             // bottom.
             graphics.DrawLine(focusPen, fillArea.Left + 20 * CurrentScaleFactor.Width, fillArea.Bottom - 3, (fillArea.Left + 12 * CurrentScaleFactor.Width) + TextSize.Width, fillArea.Bottom - 3);
@@ -108,13 +108,15 @@ namespace TicketNumerator
                 thirdPoint = new PointF(fillArea.X + 13 * CurrentScaleFactor.Width, fillArea.Top + 10 * CurrentScaleFactor.Height);
 
             }
-            GraphicsPath path = new GraphicsPath();
-            PointF[] pointarray = { firstPoint, secondPoint, thirdPoint, firstPoint };
+            using (GraphicsPath path = new GraphicsPath())
+            using (SolidBrush arrowBrush = new SolidBrush(arrowcolor))
+            {
+                PointF[] pointarray = { firstPoint, secondPoint, thirdPoint, firstPoint };
 
-            path.AddLines(pointarray);
+                path.AddLines(pointarray);
 
-            // The brush and path here are not disposed.
-            formGraphics.FillPath(new SolidBrush(arrowcolor), path);
+                formGraphics.FillPath(arrowBrush, path);
+            }
 
         }
         #endregion

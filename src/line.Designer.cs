@@ -29,7 +29,7 @@ namespace TicketNumerator
             {
                 PointF p1 = new PointF(0.0f, 0.0f);
                 PointF p2 = new PointF((float)Width, 0.0f);
-                CreateGraphics().DrawLine(pen1, p1, p2);
+                e.Graphics.DrawLine(pen1, p1, p2);
             }
         }
         public float LineWidth

@@ -121,8 +121,7 @@ namespace TicketNumerator
                 if (value == treatMultiPageasDuplex) return;
 
                 treatMultiPageasDuplex = value;      
-                // Listeners see this change under the name "TreatAsDuplex", not the property name.
-                NotifyPropertyChanged("TreatAsDuplex");
+                NotifyPropertyChanged("TreatMultiPageasDuplex");
                 // This only re-flags pages already in importedPages. Pages added later through
                 // retroBork keep the default flag.
                 setDuplex(treatMultiPageasDuplex);
@@ -225,8 +224,7 @@ namespace TicketNumerator
                 _selectedbox = value;
 
                 Console.WriteLine(SelectedBox.ToString());
-                // Raised under "BoundingBox", so bindings must listen for that name.
-                NotifyPropertyChanged("BoundingBox");
+                NotifyPropertyChanged("SelectedBox");
             }
         }
     }

@@ -73,7 +73,7 @@ namespace TicketNumerator
             get { return calcfunctions.convertUnitBack(_X); }
             set
             {
-                if (value == _X) return;
+                if (value == X) return;
                 // 20 mm stores 20 × 2.8345 = 56.69 points. Read back in inches, that is 56.69 / 72
                 // ≈ 0.7874.
                 _X = calcfunctions.convertUnit(value);
@@ -86,7 +86,7 @@ namespace TicketNumerator
             get { return calcfunctions.convertUnitBack(_Y); }
             set
             {
-                if (value == _Y) return;
+                if (value == Y) return;
                 _Y = calcfunctions.convertUnit(value);
                 NotifyPropertyChanged("Y");
             }

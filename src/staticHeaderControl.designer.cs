@@ -46,6 +46,7 @@ namespace TicketNumerator
             set
             {
                 headertext = value;
+                Invalidate();
             }
         }
 
@@ -245,24 +246,27 @@ namespace TicketNumerator
 
         private void drawText(PaintEventArgs e, Font ft)
         {
-            StringFormat drawFormat = new StringFormat();
-            drawFormat.LineAlignment = StringAlignment.Center;
-
-            if (textposition == TextPositionEnum.Centre)
+            using (StringFormat drawFormat = new StringFormat())
+            using (Brush shadowBrush = new SolidBrush(textshadow), textBrush = new SolidBrush(textcolor))
             {
-                drawFormat.Alignment = StringAlignment.Center;
+                drawFormat.LineAlignment = StringAlignment.Center;
 
-                headerAreaRectangle.Offset(1, 1);
-                e.Graphics.DrawString(headertext.ToString(), ft, new SolidBrush(textshadow), headerAreaRectangle, drawFormat);
+                if (textposition == TextPositionEnum.Centre)
+                {
+                    drawFormat.Alignment = StringAlignment.Center;
+
+                    headerAreaRectangle.Offset(1, 1);
+                    e.Graphics.DrawString(headertext.ToString(), ft, shadowBrush, headerAreaRectangle, drawFormat);
                 
-                headerAreaRectangle.Offset(-1, -1);
-                e.Graphics.DrawString(headertext.ToString(), ft, new SolidBrush(textcolor), headerAreaRectangle, drawFormat);
-            }
-            else
-            {
-                float ptLeft = 18f*CurrentScaleFactor.Width;
-                RectangleF textAreaRect = new RectangleF(headerAreaRectangle.X + ptLeft, headerAreaRectangle.Y, headerAreaRectangle.Width - 20, headerAreaRectangle.Height);
-                e.Graphics.DrawString(headertext.ToString(), ft, new SolidBrush(textcolor), textAreaRect, drawFormat);
+                    headerAreaRectangle.Offset(-1, -1);
+                    e.Graphics.DrawString(headertext.ToString(), ft, textBrush, headerAreaRectangle, drawFormat);
+                }
+                else
+                {
+                    float ptLeft = 18f*CurrentScaleFactor.Width;
+                    RectangleF textAreaRect = new RectangleF(headerAreaRectangle.X + ptLeft, headerAreaRectangle.Y, headerAreaRectangle.Width - 20, headerAreaRectangle.Height);
+                    e.Graphics.DrawString(headertext.ToString(), ft, textBrush, textAreaRect, drawFormat);
+                }
             }
 
             TextSize = e.Graphics.MeasureString(headertext.ToString(), ft);

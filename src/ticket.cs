@@ -45,7 +45,7 @@ namespace TicketNumerator
             get { return calcfunctions.convertUnitBack(_Width); }
             set
             {
-                if (value == _Width) return;
+                if (value == Width) return;
                 _Width = calcfunctions.convertUnit(value);
                 NotifyPropertyChanged("Width");
             }
@@ -56,7 +56,7 @@ namespace TicketNumerator
             get { return calcfunctions.convertUnitBack(_Height); }
             set
             {
-                if (value == _Height) return;
+                if (value == Height) return;
                 _Height = calcfunctions.convertUnit(value);
                 NotifyPropertyChanged("Height");
             }
