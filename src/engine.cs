@@ -503,10 +503,8 @@ namespace TicketNumerator
                     //get a master page with crops and merged with the template we've loaded.                
                     PdfDocument masterimposition = makeMasterPDF(yoffset, xoffset, ticketWidth, ticketheight,
                                _backmasterpage.filePath, _useCrops, _backmasterpage.Bleed.LeftAsPoints, _backmasterpage.Bleed.RightAsPoints, _backmasterpage.Bleed.TopAsPoints, _backmasterpage.Bleed.BottomAsPoints,page.PageNumber);
-                    PdfDocument backmasterimposition = masterimposition;
-
                     string tempmasterFilename = System.IO.Path.GetTempFileName();
-                    backmasterimposition.Save(tempmasterFilename);
+                    masterimposition.Save(tempmasterFilename);
                     page.PathToMasterImposition = tempmasterFilename;
                     masterimposition.Close();
                 }
@@ -594,8 +592,7 @@ namespace TicketNumerator
             // Double-sided output needs back artwork or back stamps.
             if (_useBackMasterPage  || _hasNumberedButBlankBack) isDoubleSided = true;
 
-            PdfDocument selectedIMP = new PdfDocument();
-            selectedIMP = mergeAllFiles(_frontmasterpage.ImportedPages  , isDoubleSided, worker);
+            PdfDocument selectedIMP = mergeAllFiles(_frontmasterpage.ImportedPages  , isDoubleSided, worker);
             if (_reversenumber)
             {
                 selectedIMP = reversePageOrder(worker, selectedIMP, isDoubleSided);
@@ -961,9 +958,8 @@ namespace TicketNumerator
             { 
                 
                 PageRangeandCountStruct pageRangeandCount = calcfunctions.calcpagecount(this.ticketsperpage, thepagerange);
-                int startnum = pageRangeandCount.pagerange;
                 _numberofpages = pageRangeandCount.pagecount;
-                thepagerange = startnum;
+                thepagerange = pageRangeandCount.pagerange;
                 
             }
 
@@ -974,9 +970,8 @@ namespace TicketNumerator
 
             worker.ReportProgress(1, rm.GetString("setting_color"));
             //set up the font and stamp variables
-            Color theFontColour = _color;
             XSolidBrush fontcolourbrush = new XSolidBrush(
-                new XColor { R = theFontColour.R, G = theFontColour.G, B = theFontColour.B });
+                new XColor { R = _color.R, G = _color.G, B = _color.B });
 
 
             double tempx = 0;
@@ -987,9 +982,9 @@ namespace TicketNumerator
             for (int pagenumber = 0; pagenumber < _numberofpages; pagenumber++)
             {
                 if (!isBackPage)
-                    worker.ReportProgress((int)(((decimal)pagenumber / (decimal)_numberofpages) * 100), rm.GetString("rendering_numbering_page") + (pagenumber + 1).ToString());
+                    worker.ReportProgress((int)(((decimal)pagenumber / _numberofpages) * 100), rm.GetString("rendering_numbering_page") + (pagenumber + 1).ToString());
                 else
-                    worker.ReportProgress((int)(((decimal)pagenumber / (decimal)_numberofpages) * 100), rm.GetString("rendering_numbering_reverse_page") + (pagenumber + 1).ToString());
+                    worker.ReportProgress((int)(((decimal)pagenumber / _numberofpages) * 100), rm.GetString("rendering_numbering_reverse_page") + (pagenumber + 1).ToString());
                 int currentpagenum = pagenumber+1;
                 tempx = 0;
                 int runningpagecount2 = 0;
@@ -1055,8 +1050,7 @@ namespace TicketNumerator
                                 string formattedNumber = number.ToString();
                                 if (sunkennoughts)
                                 {
-                                    char character='0';
-                                    formattedNumber = formattedNumber.PadLeft(numberofnumberstoprint, character);
+                                    formattedNumber = formattedNumber.PadLeft(numberofnumberstoprint, '0');
                                 }
 
                                 XFont tempFont = new XFont(textforstamping.FontFamily.Name, stamptouse.FontSize, textforstamping.Style, editableFontOption);
@@ -1205,8 +1199,8 @@ namespace TicketNumerator
             float yoffset = (float)calcfunctions.calccentredoffsets(ticketheight, _verticalcount, printheight, gutter, custofft);
 
             // Preview positions add the 20 px margin to the scaled centring offset.
-            float currentpagexoffset = (float)xoffset + 20;
-            float currentpageyoffset = (float)yoffset + 20;
+            float currentpagexoffset = xoffset + 20;
+            float currentpageyoffset = yoffset + 20;
             float tempx = 0;
             int runningpagecount = 0;
 
@@ -1365,11 +1359,11 @@ namespace TicketNumerator
                 }
                 else
                 {
-                    drawCropBMP(cropGraphics, (float)(xoffset + (ticketwidth * i) + (leftToRightGutter * i)), yoffset - halfDimension, (float)(xoffset + (ticketwidth * i) + (leftToRightGutter * i)), yoffset - mininum);
-                    drawCropBMP(cropGraphics, (float)(xoffset + (ticketwidth * i) + (leftToRightGutter * i)) + ticketwidth, yoffset - halfDimension, (float)(xoffset + (ticketwidth * i) + (leftToRightGutter * i)) + ticketwidth, yoffset - mininum);
+                    drawCropBMP(cropGraphics, (xoffset + (ticketwidth * i) + (leftToRightGutter * i)), yoffset - halfDimension, (xoffset + (ticketwidth * i) + (leftToRightGutter * i)), yoffset - mininum);
+                    drawCropBMP(cropGraphics, (xoffset + (ticketwidth * i) + (leftToRightGutter * i)) + ticketwidth, yoffset - halfDimension, (xoffset + (ticketwidth * i) + (leftToRightGutter * i)) + ticketwidth, yoffset - mininum);
                 }
                 // The bottom edge of the grid, from which the lower marks hang.
-                float middlepoint = (float) (yoffset + (ticketheight * _verticalcount) + (topToBottomGutter * (_verticalcount - 1)));
+                float middlepoint = (yoffset + (ticketheight * _verticalcount) + (topToBottomGutter * (_verticalcount - 1)));
                 if (i == 0)
                 {
                     drawCropBMP(cropGraphics, xoffset, middlepoint + halfDimension, xoffset, middlepoint + mininum);
@@ -1377,8 +1371,8 @@ namespace TicketNumerator
                 }
                 else
                 {
-                    drawCropBMP(cropGraphics, (float)(xoffset + (ticketwidth * i) + (leftToRightGutter * i)), middlepoint + halfDimension, (float)(xoffset + (ticketwidth * i) + (leftToRightGutter * i)), middlepoint + mininum);
-                    drawCropBMP(cropGraphics, (float)(xoffset + (ticketwidth * i) + (leftToRightGutter * i)) + ticketwidth, middlepoint + halfDimension, (float)(xoffset + (ticketwidth * i) + (leftToRightGutter * i)) + ticketwidth, middlepoint + mininum);
+                    drawCropBMP(cropGraphics, (xoffset + (ticketwidth * i) + (leftToRightGutter * i)), middlepoint + halfDimension, (xoffset + (ticketwidth * i) + (leftToRightGutter * i)), middlepoint + mininum);
+                    drawCropBMP(cropGraphics, (xoffset + (ticketwidth * i) + (leftToRightGutter * i)) + ticketwidth, middlepoint + halfDimension, (xoffset + (ticketwidth * i) + (leftToRightGutter * i)) + ticketwidth, middlepoint + mininum);
                 }
 
             }
@@ -1394,10 +1388,10 @@ namespace TicketNumerator
                 }
                 else
                 {
-                    drawCropBMP(cropGraphics, xoffset - mininum, (float)(yoffset + (ticketheight * i) + (topToBottomGutter * i)), xoffset - halfDimension, (float)(yoffset + (ticketheight * i) + (topToBottomGutter * i)));
-                    drawCropBMP(cropGraphics, xoffset - mininum, (float)(yoffset + (ticketheight * i) + (topToBottomGutter * i)) + ticketheight, xoffset - halfDimension, (float) (yoffset + (ticketheight * i) + (topToBottomGutter * i)) + ticketheight);
+                    drawCropBMP(cropGraphics, xoffset - mininum, (yoffset + (ticketheight * i) + (topToBottomGutter * i)), xoffset - halfDimension, (yoffset + (ticketheight * i) + (topToBottomGutter * i)));
+                    drawCropBMP(cropGraphics, xoffset - mininum, (yoffset + (ticketheight * i) + (topToBottomGutter * i)) + ticketheight, xoffset - halfDimension, (yoffset + (ticketheight * i) + (topToBottomGutter * i)) + ticketheight);
                 }
-                float middlepoint = (float)(xoffset + (ticketwidth * _horizcount) + (leftToRightGutter * (_horizcount - 1)));
+                float middlepoint = (xoffset + (ticketwidth * _horizcount) + (leftToRightGutter * (_horizcount - 1)));
                 if (i == 0)
                 {
                     drawCropBMP(cropGraphics, middlepoint + mininum, yoffset, middlepoint + halfDimension, yoffset);
@@ -1405,8 +1399,8 @@ namespace TicketNumerator
                  }
                 else
                 {
-                    drawCropBMP(cropGraphics, middlepoint + mininum, (float)(yoffset + (ticketheight * i) + (topToBottomGutter * i)), middlepoint + halfDimension, (float)(yoffset + (ticketheight * i) + (topToBottomGutter * i)));
-                    drawCropBMP(cropGraphics, middlepoint + mininum, (float) (yoffset + (ticketheight * i) + (topToBottomGutter * i)) + ticketheight, middlepoint + halfDimension, (float) (yoffset + (ticketheight * i) + (topToBottomGutter * i)) + ticketheight);
+                    drawCropBMP(cropGraphics, middlepoint + mininum, (yoffset + (ticketheight * i) + (topToBottomGutter * i)), middlepoint + halfDimension, (yoffset + (ticketheight * i) + (topToBottomGutter * i)));
+                    drawCropBMP(cropGraphics, middlepoint + mininum, (yoffset + (ticketheight * i) + (topToBottomGutter * i)) + ticketheight, middlepoint + halfDimension, (yoffset + (ticketheight * i) + (topToBottomGutter * i)) + ticketheight);
                 }
             }
 
@@ -1510,28 +1504,28 @@ namespace TicketNumerator
                     Rectangle hudBar = new Rectangle(X + 4, height - (hudHeight + 4), width - 8, hudHeight);
                     gfx.FillRectangle(hudBG, hudBar);
                     Rectangle frontLabels = new Rectangle(X + 6, height - (hudHeight + 4), 50, hudHeight);
-                    StringBuilder stringBuilder = new StringBuilder();
-                    stringBuilder.Append("Front:");
-                    stringBuilder.AppendLine();
-                    stringBuilder.Append("Back:");
-                    stringBuilder.AppendLine();
+                    StringBuilder labels = new StringBuilder();
+                    labels.Append("Front:");
+                    labels.AppendLine();
+                    labels.Append("Back:");
+                    labels.AppendLine();
                     Rectangle frontFiles = new Rectangle(frontLabels.Width + 10, height - (hudHeight + 4), hudBar.Width - frontLabels.Width - 100, hudHeight);
-                    StringBuilder stringBuilder2 = new StringBuilder();
-                    stringBuilder2.AppendFormat("{0}", frontMasterPage.fileName);
-                    stringBuilder2.AppendLine();
-                    stringBuilder2.AppendFormat("{0}", backMasterPage.fileName);
-                    stringBuilder2.AppendLine();
+                    StringBuilder fileNames = new StringBuilder();
+                    fileNames.AppendFormat("{0}", frontMasterPage.fileName);
+                    fileNames.AppendLine();
+                    fileNames.AppendFormat("{0}", backMasterPage.fileName);
+                    fileNames.AppendLine();
                     Rectangle frontPage = new Rectangle((frontLabels.Width + frontFiles.Width + 10), height - (hudHeight + 4), 100, hudHeight);
-                    StringBuilder stringBuilder3 = new StringBuilder();
+                    StringBuilder pageNumbers = new StringBuilder();
                     // Reads the first imported page of both the front and back templates, so both
                     // need at least one entry.
-                    stringBuilder3.Append(frontMasterPage.ImportedPages[0].PageNumber.ToString());
-                    stringBuilder3.AppendLine();
-                    stringBuilder3.Append(backMasterPage.ImportedPages[0].PageNumber.ToString());
-                    stringBuilder3.AppendLine();
-                    gfx.DrawString(stringBuilder.ToString(), hudFont, textHighlight, frontLabels);
-                    gfx.DrawString(stringBuilder2.ToString(), hudFont, numberColour, frontFiles);
-                    gfx.DrawString(stringBuilder3.ToString(), hudFont, numberColour, frontPage);
+                    pageNumbers.Append(frontMasterPage.ImportedPages[0].PageNumber.ToString());
+                    pageNumbers.AppendLine();
+                    pageNumbers.Append(backMasterPage.ImportedPages[0].PageNumber.ToString());
+                    pageNumbers.AppendLine();
+                    gfx.DrawString(labels.ToString(), hudFont, textHighlight, frontLabels);
+                    gfx.DrawString(fileNames.ToString(), hudFont, numberColour, frontFiles);
+                    gfx.DrawString(pageNumbers.ToString(), hudFont, numberColour, frontPage);
 
 
                 }
@@ -1609,7 +1603,7 @@ namespace TicketNumerator
            
             // Applies the selected box right away, so the ticket size and bleed follow the new
             // page.
-            applyBoundingToSize(masterpage, isFrontPage, (double) (double) tempPageforInfo.Width , (double) (double) tempPageforInfo.Height);
+            applyBoundingToSize(masterpage, isFrontPage, tempPageforInfo.Width, tempPageforInfo.Height);
             
         }
 
@@ -1619,10 +1613,10 @@ namespace TicketNumerator
             // measured later.
             XRect theRect = pdfRectangle.ToXRect();
             double area = areaOfRectangle(theRect);
-            RectangleF iHateRects = new RectangleF((float)theRect.X, (float)theRect.Y, (float)theRect.Width, (float)theRect.Height);
+            RectangleF boxRect = new RectangleF((float)theRect.X, (float)theRect.Y, (float)theRect.Width, (float)theRect.Height);
 
             
-            BoundingBox internalBox = new BoundingBox(box , area , iHateRects);
+            BoundingBox internalBox = new BoundingBox(box , area , boxRect);
             // A zero-area box is still returned, so the template always has all five boxes, but it
             // is not offered for selection.
             if (area == 0) return internalBox;
@@ -1775,8 +1769,8 @@ namespace TicketNumerator
             outPdf.Version = _pdfVersion;
             PdfPage page = new PdfPage();
             outPdf.AddPage(page);
-            page.Width = (XUnit)_Printsheetwidth;
-            page.Height = (XUnit)_Printsheetheight;
+            page.Width = _Printsheetwidth;
+            page.Height = _Printsheetheight;
             #endregion
 
 
@@ -1794,15 +1788,9 @@ namespace TicketNumerator
 
             #region import other file
 
-            string toOpen = fileforimporting;
-
-            //xoffsets
-
-            double offsetX = toptrim;
-            double offsetY = lefttrim;
             try
             {
-                XPdfForm result = XPdfForm.FromFile(toOpen);
+                XPdfForm result = XPdfForm.FromFile(fileforimporting);
                 // XPdfForm page numbers start at 1, and ImportedPageInPDF numbers start at 0.
                 result.PageNumber = pagenumber + 1;
 
@@ -1816,7 +1804,7 @@ namespace TicketNumerator
                     // 200 pt ticket with 8.5 pt bleed clips 217 pt wide.
                     if (horizontalcount == 1)
                     {
-                        tempx = xoffset - offsetY;
+                        tempx = xoffset - lefttrim;
                         cliprect.Width = xticketWidth + pagebleed * 2;
                         cliprect.X = xoffset - pagebleed;
                     }
@@ -1827,7 +1815,7 @@ namespace TicketNumerator
                         // gives 213.5.
                         if (horizontalcounter == 0)
                         {
-                            tempx = xoffset - offsetY;
+                            tempx = xoffset - lefttrim;
                             cliprect.Width = xticketWidth + pagebleed + ( _leftToRightGutter / 2);
                             cliprect.X = xoffset - pagebleed;
                         }
@@ -1837,17 +1825,17 @@ namespace TicketNumerator
                             // bleed outside.
                             if (horizontalcounter == _horizcount - 1)
                             {//last loop
-                                tempx = xoffset + _leftToRightGutter * horizontalcounter + xticketWidth * horizontalcounter - offsetY;
+                                tempx = xoffset + _leftToRightGutter * horizontalcounter + xticketWidth * horizontalcounter - lefttrim;
                                 cliprect.Width = xticketWidth + pagebleed + (_leftToRightGutter / 2);
-                                cliprect.X = tempx + offsetY - (_leftToRightGutter / 2);
+                                cliprect.X = tempx + lefttrim - (_leftToRightGutter / 2);
                             }
                             else
                             {
-                                tempx = xoffset + _leftToRightGutter * horizontalcounter + xticketWidth * horizontalcounter - offsetY;
+                                tempx = xoffset + _leftToRightGutter * horizontalcounter + xticketWidth * horizontalcounter - lefttrim;
                                 // Inner columns get half a gutter on each side, so neighbouring
                                 // clips meet in the middle of the gutter without overlapping.
                                 cliprect.Width = xticketWidth + _leftToRightGutter;
-                                cliprect.X = tempx + offsetY - (_leftToRightGutter / 2);
+                                cliprect.X = tempx + lefttrim - (_leftToRightGutter / 2);
                             }
                         }
                     }
@@ -1859,7 +1847,7 @@ namespace TicketNumerator
                         // _gutter.
                         if (verticalcount == 1)
                         {
-                            tempy = yoffset - offsetX;
+                            tempy = yoffset - toptrim;
                             cliprect.Height = xticketheight + pagebleed * 2;
                             cliprect.Y = yoffset - pagebleed;
                         }
@@ -1867,7 +1855,7 @@ namespace TicketNumerator
                         {
                             if (verticalcounter == 0)
                             {
-                                tempy = yoffset - offsetX;
+                                tempy = yoffset - toptrim;
                                 cliprect.Height = xticketheight + pagebleed + (_gutter / 2);
                                 cliprect.Y = yoffset - pagebleed;
                             }
@@ -1875,15 +1863,15 @@ namespace TicketNumerator
                             {
                                 if (verticalcounter == _verticalcount - 1)
                                 {//last loop
-                                    tempy = yoffset + _gutter * verticalcounter + xticketheight * verticalcounter - offsetX;
+                                    tempy = yoffset + _gutter * verticalcounter + xticketheight * verticalcounter - toptrim;
                                     cliprect.Height = xticketheight + pagebleed + (_gutter / 2);
-                                    cliprect.Y = tempy + offsetX - (_gutter / 2);
+                                    cliprect.Y = tempy + toptrim - (_gutter / 2);
                                 }
                                 else
                                 {
-                                    tempy = yoffset + _gutter * verticalcounter + xticketheight * verticalcounter - offsetX;
+                                    tempy = yoffset + _gutter * verticalcounter + xticketheight * verticalcounter - toptrim;
                                     cliprect.Height = xticketheight + _gutter;
-                                    cliprect.Y = tempy + offsetX - (_gutter / 2);
+                                    cliprect.Y = tempy + toptrim - (_gutter / 2);
                                 }
                             }
                         }
@@ -1996,7 +1984,7 @@ namespace TicketNumerator
             {
                 // If the artwork file is missing, a message is shown and the sheet comes back
                 // without artwork.
-                MessageBox.Show(String.Format(rm.GetString("file_not_found_with_param"), toOpen), "", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(String.Format(rm.GetString("file_not_found_with_param"), fileforimporting), "", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
             }
 
