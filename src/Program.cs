@@ -45,16 +45,16 @@ namespace TicketNumerator
                     {
                         string s = args[i];
                         if (s == "-source")
-                            sFile = args[++i].ToString();
+                            sFile = args[++i];
                         else if (s == "-startnumber")
                             startNumber = int.Parse(args[++i]);
                         else if (s == "-range")
                             range = int.Parse(args[++i]);
                     }
 
-                    // Nothing more is done with bChecker after construction, and batch mode never
-                    // opens the window.
-                    batchController bChecker = new batchController(sFile, startFile, startNumber, range);
+                    // Nothing more is done with the controller after construction, and batch mode
+                    // never opens the window.
+                    new batchController(sFile, startFile, startNumber, range);
                 }
                 catch (ArgumentException ae)
                 {

@@ -146,9 +146,9 @@ namespace TicketNumerator
             {
                 // The header spans the width minus a 2-pixel margin each side, 20 design units
                 // high, and is centred horizontally.
-                this.headerAreaRectangle.Width = (float)(this.Width - 4);
+                this.headerAreaRectangle.Width = this.Width - 4;
                 this.headerAreaRectangle.Height = this.CurrentScaleFactor.Height * 20;
-                this.headerAreaRectangle.X = (float)((this.Width - headerAreaRectangle.Width) / 2);
+                this.headerAreaRectangle.X = (this.Width - headerAreaRectangle.Width) / 2;
                 headerAreaRectangle.Y = 2;
                 brushAreaRectangle.Size = new SizeF(headerAreaRectangle.Width + 7, headerAreaRectangle.Height + 7);
             }

@@ -28,16 +28,8 @@ namespace TicketNumerator
             {
                 selectedValue = value;
                 if (selectedValue == 1) collatedsetRadio.Checked = true;
-                else if (selectedValue == 2)
-                {
-                    multiplesetsRadio.Checked = true;
-                    return;
-                }
-                else
-                {
-                    if (selectedValue != 3) return;
-                    uncollatedsetRadio.Checked = true;
-                }
+                else if (selectedValue == 2) multiplesetsRadio.Checked = true;
+                else if (selectedValue == 3) uncollatedsetRadio.Checked = true;
             }
         }
 

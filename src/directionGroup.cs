@@ -25,12 +25,8 @@ namespace TicketNumerator
             set
             {
                 selectedValue = value;
-                if (selectedValue == true) leftrightflowRadio.Checked = true;
-                else
-                {
-                    if (selectedValue == true) return;
-                    rightleftflowRadio.Checked = true;
-                }
+                if (selectedValue) leftrightflowRadio.Checked = true;
+                else rightleftflowRadio.Checked = true;
             }
         }
 

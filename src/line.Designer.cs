@@ -28,7 +28,7 @@ namespace TicketNumerator
             using (Pen pen1 = new Pen(linecolor, linewidth)) 
             {
                 PointF p1 = new PointF(0.0f, 0.0f);
-                PointF p2 = new PointF((float)Width, 0.0f);
+                PointF p2 = new PointF(Width, 0.0f);
                 e.Graphics.DrawLine(pen1, p1, p2);
             }
         }

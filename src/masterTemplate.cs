@@ -123,7 +123,7 @@ namespace TicketNumerator
                 treatMultiPageasDuplex = value;      
                 NotifyPropertyChanged("TreatMultiPageasDuplex");
                 // This only re-flags pages already in importedPages. Pages added later through
-                // retroBork keep the default flag.
+                // addImportedPage keep the default flag.
                 setDuplex(treatMultiPageasDuplex);
                 
             }
@@ -205,7 +205,7 @@ namespace TicketNumerator
             set { _mediaBox = value; }
         }
 
-        public void retroBork(bool isNumbered)
+        public void addImportedPage(bool isNumbered)
         {
             // Uses PageNumber as it stands at the call, so set it first. Calling twice with the
             // same number adds the page twice.

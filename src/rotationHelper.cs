@@ -36,9 +36,8 @@ namespace TicketNumerator
                 return;
 
             // The copy keeps the source's file name but goes in the system temp folder.
-            string changedDoc = tempFileMaker.makeNewFileNameinTempDirectory(fileName);
+            changedDoc = tempFileMaker.makeNewFileNameinTempDirectory(fileName);
             pdfDoc.Save(changedDoc);
-            this.changedDoc = changedDoc;
         }
     }
 }

@@ -221,7 +221,6 @@ namespace TicketNumerator
                 using (Font drawFont = new Font(headerfont, FontStyle.Regular))
                 {
                     float fromRight = 0 * currentScaleFactor.Height;
-                    StringBuilder text = new StringBuilder();
 
                     e.Graphics.SmoothingMode = SmoothingMode.AntiAlias;
                     e.Graphics.DrawLine(pen, headerAreaRectangle.Left * CurrentScaleFactor.Width, headerAreaRectangle.Bottom + fromRight, headerAreaRectangle.Right * CurrentScaleFactor.Width, headerAreaRectangle.Bottom + fromRight);

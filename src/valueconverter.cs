@@ -118,10 +118,10 @@ namespace TicketNumerator
             get { return base.Text; }
             // Any assigned text is ignored. The label always shows the unit string read when it
             // was created, so later changes to the units setting don't reach existing labels.
-            set {    base.Text = unitTex; }
+            set {    base.Text = unitText; }
            	
         }
 	
-        string unitTex = Properties.Settings.Default.unitstring;
+        string unitText = Properties.Settings.Default.unitstring;
     }
 }
