@@ -1359,11 +1359,11 @@ namespace TicketNumerator
                 }
                 else
                 {
-                    drawCropBMP(cropGraphics, (xoffset + (ticketwidth * i) + (leftToRightGutter * i)), yoffset - halfDimension, (xoffset + (ticketwidth * i) + (leftToRightGutter * i)), yoffset - mininum);
-                    drawCropBMP(cropGraphics, (xoffset + (ticketwidth * i) + (leftToRightGutter * i)) + ticketwidth, yoffset - halfDimension, (xoffset + (ticketwidth * i) + (leftToRightGutter * i)) + ticketwidth, yoffset - mininum);
+                    drawCropBMP(cropGraphics, xoffset + (ticketwidth * i) + (leftToRightGutter * i), yoffset - halfDimension, xoffset + (ticketwidth * i) + (leftToRightGutter * i), yoffset - mininum);
+                    drawCropBMP(cropGraphics, xoffset + (ticketwidth * i) + (leftToRightGutter * i) + ticketwidth, yoffset - halfDimension, xoffset + (ticketwidth * i) + (leftToRightGutter * i) + ticketwidth, yoffset - mininum);
                 }
                 // The bottom edge of the grid, from which the lower marks hang.
-                float middlepoint = (yoffset + (ticketheight * _verticalcount) + (topToBottomGutter * (_verticalcount - 1)));
+                float middlepoint = yoffset + (ticketheight * _verticalcount) + (topToBottomGutter * (_verticalcount - 1));
                 if (i == 0)
                 {
                     drawCropBMP(cropGraphics, xoffset, middlepoint + halfDimension, xoffset, middlepoint + mininum);
@@ -1371,8 +1371,8 @@ namespace TicketNumerator
                 }
                 else
                 {
-                    drawCropBMP(cropGraphics, (xoffset + (ticketwidth * i) + (leftToRightGutter * i)), middlepoint + halfDimension, (xoffset + (ticketwidth * i) + (leftToRightGutter * i)), middlepoint + mininum);
-                    drawCropBMP(cropGraphics, (xoffset + (ticketwidth * i) + (leftToRightGutter * i)) + ticketwidth, middlepoint + halfDimension, (xoffset + (ticketwidth * i) + (leftToRightGutter * i)) + ticketwidth, middlepoint + mininum);
+                    drawCropBMP(cropGraphics, xoffset + (ticketwidth * i) + (leftToRightGutter * i), middlepoint + halfDimension, xoffset + (ticketwidth * i) + (leftToRightGutter * i), middlepoint + mininum);
+                    drawCropBMP(cropGraphics, xoffset + (ticketwidth * i) + (leftToRightGutter * i) + ticketwidth, middlepoint + halfDimension, xoffset + (ticketwidth * i) + (leftToRightGutter * i) + ticketwidth, middlepoint + mininum);
                 }
 
             }
@@ -1388,10 +1388,10 @@ namespace TicketNumerator
                 }
                 else
                 {
-                    drawCropBMP(cropGraphics, xoffset - mininum, (yoffset + (ticketheight * i) + (topToBottomGutter * i)), xoffset - halfDimension, (yoffset + (ticketheight * i) + (topToBottomGutter * i)));
-                    drawCropBMP(cropGraphics, xoffset - mininum, (yoffset + (ticketheight * i) + (topToBottomGutter * i)) + ticketheight, xoffset - halfDimension, (yoffset + (ticketheight * i) + (topToBottomGutter * i)) + ticketheight);
+                    drawCropBMP(cropGraphics, xoffset - mininum, yoffset + (ticketheight * i) + (topToBottomGutter * i), xoffset - halfDimension, yoffset + (ticketheight * i) + (topToBottomGutter * i));
+                    drawCropBMP(cropGraphics, xoffset - mininum, yoffset + (ticketheight * i) + (topToBottomGutter * i) + ticketheight, xoffset - halfDimension, yoffset + (ticketheight * i) + (topToBottomGutter * i) + ticketheight);
                 }
-                float middlepoint = (xoffset + (ticketwidth * _horizcount) + (leftToRightGutter * (_horizcount - 1)));
+                float middlepoint = xoffset + (ticketwidth * _horizcount) + (leftToRightGutter * (_horizcount - 1));
                 if (i == 0)
                 {
                     drawCropBMP(cropGraphics, middlepoint + mininum, yoffset, middlepoint + halfDimension, yoffset);
@@ -1399,8 +1399,8 @@ namespace TicketNumerator
                  }
                 else
                 {
-                    drawCropBMP(cropGraphics, middlepoint + mininum, (yoffset + (ticketheight * i) + (topToBottomGutter * i)), middlepoint + halfDimension, (yoffset + (ticketheight * i) + (topToBottomGutter * i)));
-                    drawCropBMP(cropGraphics, middlepoint + mininum, (yoffset + (ticketheight * i) + (topToBottomGutter * i)) + ticketheight, middlepoint + halfDimension, (yoffset + (ticketheight * i) + (topToBottomGutter * i)) + ticketheight);
+                    drawCropBMP(cropGraphics, middlepoint + mininum, yoffset + (ticketheight * i) + (topToBottomGutter * i), middlepoint + halfDimension, yoffset + (ticketheight * i) + (topToBottomGutter * i));
+                    drawCropBMP(cropGraphics, middlepoint + mininum, yoffset + (ticketheight * i) + (topToBottomGutter * i) + ticketheight, middlepoint + halfDimension, yoffset + (ticketheight * i) + (topToBottomGutter * i) + ticketheight);
                 }
             }
 

@@ -20,10 +20,10 @@ namespace TicketNumerator
                     page.Rotate = 0;
                     page.Orientation = PdfSharp.PageOrientation.Portrait;
 
-                    double w = job.Ticket.WidthAsPoints;
-                    double h = job.Ticket.HeightAsPoints;
                     if (!hasChanged)
                     {
+                        double w = job.Ticket.WidthAsPoints;
+                        double h = job.Ticket.HeightAsPoints;
                         job.Ticket.WidthAsPoints = h;
                         job.Ticket.HeightAsPoints = w;
                     }
